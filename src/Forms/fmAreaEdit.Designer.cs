@@ -1,0 +1,162 @@
+using BrivaTor;
+namespace BrivaTor.Forms {
+    partial class fmAreaEdit {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.ToolTip ttTip;
+        private System.Windows.Forms.ErrorProvider errProvider;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txtAreaNo;
+        private System.Windows.Forms.TextBox txtAreaName;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cmbCity;
+        private System.Windows.Forms.ComboBox cmbDistrictName;
+        private System.Windows.Forms.Label label1;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fmAreaEdit));
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.ttTip = new System.Windows.Forms.ToolTip(this.components);
+            this.errProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbDistrictName = new System.Windows.Forms.ComboBox();
+            this.cmbCity = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtAreaName = new System.Windows.Forms.TextBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtAreaNo = new System.Windows.Forms.TextBox();
+            ((System.ComponentModel.ISupportInitialize)(this.errProvider)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnSave
+            // 
+            resources.ApplyResources(this.btnSave, "btnSave");
+            this.btnSave.Name = "btnSave";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // errProvider
+            // 
+            this.errProvider.ContainerControl = this;
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.ForeColor = System.Drawing.Color.Black;
+            this.label1.Name = "label1";
+            // 
+            // cmbDistrictName
+            // 
+            this.cmbDistrictName.BackColor = System.Drawing.Color.White;
+            this.cmbDistrictName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDistrictName.ForeColor = System.Drawing.Color.Black;
+            this.cmbDistrictName.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbDistrictName, "cmbDistrictName");
+            this.cmbDistrictName.Name = "cmbDistrictName";
+            this.cmbDistrictName.SelectedIndexChanged += new System.EventHandler(this.cmbDistrictName_SelectedIndexChanged);
+            // 
+            // cmbCity
+            // 
+            this.cmbCity.BackColor = System.Drawing.Color.White;
+            this.cmbCity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCity.ForeColor = System.Drawing.Color.Black;
+            this.cmbCity.FormattingEnabled = true;
+            resources.ApplyResources(this.cmbCity, "cmbCity");
+            this.cmbCity.Name = "cmbCity";
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.ForeColor = System.Drawing.Color.Black;
+            this.label3.Name = "label3";
+            // 
+            // txtAreaName
+            // 
+            resources.ApplyResources(this.txtAreaName, "txtAreaName");
+            this.txtAreaName.Name = "txtAreaName";
+            this.txtAreaName.Leave += new System.EventHandler(this.txtAreaName_Leave);
+            this.txtAreaName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAreaName_KeyPress);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.txtAreaNo);
+            this.groupBox1.Controls.Add(this.txtAreaName);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.cmbCity);
+            this.groupBox1.Controls.Add(this.cmbDistrictName);
+            this.groupBox1.Controls.Add(this.label1);
+            resources.ApplyResources(this.groupBox1, "groupBox1");
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabStop = false;
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            // 
+            // txtAreaNo
+            // 
+            this.txtAreaNo.BackColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.txtAreaNo, "txtAreaNo");
+            this.txtAreaNo.Name = "txtAreaNo";
+            this.txtAreaNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAreaNo_KeyPress);
+            // 
+            // fmAreaEdit
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.Name = "fmAreaEdit";
+            this.Load += new System.EventHandler(this.fmEditData_Load);
+            this.Shown += new System.EventHandler(this.fmEditData_Shown);
+            ((System.ComponentModel.ISupportInitialize)(this.errProvider)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }       
+
+        #endregion
+    }
+}
