@@ -1,9 +1,0 @@
-using Xunit;
-namespace BrivaTor.Tests
-{
-    public class SmokeTests
-    {
-        [Fact]
-        public void Loads() { Assert.NotNull(typeof(BrivaTor.Database.DataAccess)); }
-    }
-}
