@@ -44,7 +44,7 @@ namespace BrivaTor.Database
                     strRegKey = GetRegistValue("REGKEY");
                 }
                 //实例化SOAP消息体
-                send = new SendCommand("www.rental-server.example", strRegKey);
+                send = new SendCommand(System.Configuration.ConfigurationManager.AppSettings["FangLianServer"] ?? "www.rental-server.example", strRegKey);//服务器取自设置
             }
             catch (System.Exception e)
             {

@@ -35,7 +35,7 @@ namespace BrivaTor.Database //房联网通用类库
 			try
 			{
 				CurrentIP = this.ServerIP;
-				IPHostEntry ipHostEntry = Dns.GetHostEntry(CurrentIP);
+				IPHostEntry ipHostEntry = IPAddress.TryParse(CurrentIP, out IPAddress ipAddress) ? new IPHostEntry { AddressList = new[] { ipAddress } } : Dns.GetHostEntry(CurrentIP);//已是地址时不解析
 
 				if (ipHostEntry.AddressList.Length > 0)
 					CurrentIP = ipHostEntry.AddressList.GetValue(ipHostEntry.AddressList.Length - 1).ToString();
@@ -61,7 +61,7 @@ namespace BrivaTor.Database //房联网通用类库
 			{
 				try
 				{
-					CurrentIP = "203.0.113.10";
+					CurrentIP = System.Configuration.ConfigurationManager.AppSettings["FangLianServerIP"] ?? "203.0.113.10";//备用地址取自设置
 					m_RemoteEP = new IPEndPoint(IPAddress.Parse(CurrentIP), ServerPort);//依据远程IP和Port得到EndPoint
 					if(m_ClientSocket==null || !m_ClientSocket.Connected)
 					{
