@@ -203,6 +203,9 @@ namespace BrivaTor.Forms
         {
             favoritesMenu.DropDownItems.Add("-");
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
+            // Mono 在 Linux 上没有收藏夹路径，取 Windows 的默认位置（用户目录下的 Favorites）；还没有收藏夹时没有可列的
+            if (path.Length == 0) path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites");
+            if (!Directory.Exists(path)) return;
             ProcessDir(favoritesMenu.DropDownItems, path);
         }
 
@@ -414,9 +417,12 @@ namespace BrivaTor.Forms
             // Start-up order: a command-line argument wins, then the URL field, then the portal
             // home page. The argument is Base64 of the URL's bytes in the system ANSI code page.
             string[] args = Environment.GetCommandLineArgs();
-            if (args.Length > 1)
+            byte[] arg = null;
+            try { if (args.Length > 1) arg = Convert.FromBase64String(args[1]); }
+            catch (FormatException) { }   // 不是 Base64 的参数（例如宿主进程自己的参数）不是给浏览器的地址
+            if (arg != null)
             {
-                string url = Encoding.Default.GetString(Convert.FromBase64String(args[1]));
+                string url = Encoding.Default.GetString(arg);
                 this.Go(url);
                 return;
             }
@@ -668,8 +674,12 @@ namespace BrivaTor.Forms
                 // placeholder after itself, and later tabs are inserted just before it.
                 if (tab.TabPages.Count < 1)
                 {
+                    // Mono 在加入第一页时就引发 SelectedIndexChanged，那时还没有占位页，会被当成占位页再开一页
+                    bool flag = tabIndexChangeFlag;
+                    tabIndexChangeFlag = true;
                     tab.TabPages.Add(emptyTab);
                     tab.TabPages.Add(new TabPage());
+                    tabIndexChangeFlag = flag;
                 }
                 else
                 {
