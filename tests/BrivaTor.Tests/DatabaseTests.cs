@@ -12,7 +12,6 @@ namespace BrivaTor.Tests
 
         public DatabaseTests()
         {
-            TestHost.UseOutputFolder();
             DataAccess.dtRef = null;
             da = new DataAccess();
         }
