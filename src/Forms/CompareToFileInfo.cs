@@ -4,6 +4,12 @@ using System.Collections;
 
 namespace BrivaTor.Forms
 {
+    //排序方式
+    public enum AscDsc { Asc = CompareToFileInfo.Asc, Dsc = -1 }
+
+    //比较类型
+    public enum CompareType { Time = CompareToFileInfo.LastWriteTime }
+
     /// <summary>
     /// Sorts FileInfo objects by LastWriteTime or Name; any other Type makes every pair compare
     /// equal, so the sort order is left undefined.
@@ -49,6 +55,11 @@ namespace BrivaTor.Forms
         {
             Type = type;
             OrderBy = orderby;
+        }
+
+        public CompareToFileInfo(AscDsc orderby, CompareType type)
+            : this((int)type, (int)orderby)
+        {
         }
 
 

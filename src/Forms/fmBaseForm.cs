@@ -734,8 +734,8 @@ namespace BrivaTor.Forms
             DirectoryInfo d = new DirectoryInfo(path);
             FileInfo[] fis = d.GetFiles(); //文件列表 
 
-            //按照修改时间排序
-            CompareToFileInfo cp = new CompareToFileInfo(AscDsc.Dsc, CompareType.Time);
+            //按照修改时间排序（旧的在前）
+            CompareToFileInfo cp = new CompareToFileInfo(AscDsc.Asc, CompareType.Time);
             Array.Sort(fis, cp);
             foreach (FileInfo fi in fis)
             {

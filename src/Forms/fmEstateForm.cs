@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using BrivaTor.Classes; 
 
 namespace BrivaTor.Forms
 {

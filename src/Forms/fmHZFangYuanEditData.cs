@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IO.File;
-using SylaBex.Util;
 using System.Data.Odbc;
 
 namespace BrivaTor.Forms

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BrivaTor.BLL;
 using BrivaTor.Database;
-using BrivaTor.PublicClass;
 
 namespace BrivaTor.Forms
 {

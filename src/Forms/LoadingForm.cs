@@ -1,0 +1,45 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BrivaTor.Forms
+{
+    /// <summary>
+    /// 等待提示窗口：构造时即非模态显示
+    /// </summary>
+    public class LoadingForm : Form
+    {
+        public ProgressBar progressBar1;
+        private Label label1;
+
+        public LoadingForm()
+        {
+            this.label1 = new Label();
+            this.progressBar1 = new ProgressBar();
+            this.label1.Location = new Point(12, 15);
+            this.label1.Size = new Size(356, 20);
+            this.label1.Text = "正在处理，请稍后．．．";
+            this.progressBar1.Location = new Point(12, 42);
+            this.progressBar1.Size = new Size(356, 18);
+            this.ClientSize = new Size(380, 75);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.progressBar1);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.ControlBox = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.TopMost = true;
+            this.Text = "请稍后";
+            this.Show();
+            this.Refresh();
+        }
+
+        /// <summary>
+        /// 更改提示文字
+        /// </summary>
+        public void ChangeLabel(string text)
+        {
+            this.label1.Text = text;
+            this.label1.Refresh();
+        }
+    }
+}
