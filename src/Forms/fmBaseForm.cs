@@ -645,7 +645,7 @@ namespace BrivaTor.Forms
                     Directory.CreateDirectory(path);
 
 
-                return path + @"\";//返回个人文件夹路径
+                return path + Path.DirectorySeparatorChar;//返回个人文件夹路径
             }
         }
 
@@ -660,7 +660,7 @@ namespace BrivaTor.Forms
             {
                 string dirPath = MyDocumentsPath + "FLLog";
                 string fileName = "FL_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
-                string logFile = dirPath + "\\" + fileName;
+                string logFile = Path.Combine(dirPath, fileName);
 
                 if (!Directory.Exists(dirPath))
                     Directory.CreateDirectory(dirPath);
@@ -698,7 +698,7 @@ namespace BrivaTor.Forms
                 string dirPath = MyDocumentsPath + "FLLog";
                 string fileName = "FL_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
 
-                string logFile = dirPath + "\\" + fileName;
+                string logFile = Path.Combine(dirPath, fileName);
                 if (File.Exists(logFile))
                 {
                     StreamReader sr = new StreamReader(logFile, Encoding.Default);

@@ -52,7 +52,7 @@ namespace BrivaTor.Forms
         {
             get
             {
-                return Application.StartupPath + @"\";
+                return Application.StartupPath + Path.DirectorySeparatorChar;
             }
         }
 
@@ -72,7 +72,7 @@ namespace BrivaTor.Forms
                     return;
                 }
 
-                string Targetfle = this.txtPath.Text + @"\" + txtFileName.Text;
+                string Targetfle = Path.Combine(this.txtPath.Text, txtFileName.Text);
 
                 if (File.Exists(Targetfle))
                 {
@@ -95,9 +95,8 @@ namespace BrivaTor.Forms
                 this.Enabled = false;
                 Cursor = Cursors.WaitCursor;
 
-                // MyAppDataPath already ends in a backslash, so the path has a doubled separator,
-                // which Windows accepts.
-                File.Copy(MyAppDataPath + @"\FLDB.MDB", Targetfle);
+                // MyAppDataPath already ends in a separator.
+                File.Copy(MyAppDataPath + "FLDB.mdb", Targetfle);
 
                 label4.Visible = false;
                 this.Enabled = true;
