@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using BrivaTor.Database;
+using BrivaTor.Forms;
+using Xunit;
+
+namespace BrivaTor.Tests
+{
+    /// <summary>片区：fmAreaEdit 新增片区，fmAreaForm 列出、排序、删除。每个测试用自己的城区。</summary>
+    public class AreaTests : IDisposable
+    {
+        private readonly DataAccess da;
+        private readonly string district = "测试区" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public AreaTests()
+        {
+            da = new DataAccess();
+            da.ExecuteSQL("INSERT INTO 城区 (CityName, DistrictName, DistrictNo, FlagDeleted) VALUES ('上海', '" + district + "', 999, 0)");
+            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.DistrictName = district;
+        }
+
+        public void Dispose()
+        {
+            da.ExecuteSQL("DELETE FROM 楼盘字典 WHERE DistrictName = '" + district + "'");
+            da.ExecuteSQL("DELETE FROM 区域表 WHERE DistrictName = '" + district + "'");
+            da.ExecuteSQL("DELETE FROM 城区 WHERE DistrictName = '" + district + "'");
+        }
+
+        private DataTable Areas()
+        {
+            return da.GetData("SELECT AreaID, AreaName, AreaNo FROM 区域表 WHERE DistrictName = '" + district + "' AND FlagDeleted = 0 ORDER BY AreaNo");
+        }
+
+        private string AddArea(string name, int no)
+        {
+            string id = Guid.NewGuid().ToString();
+            da.ExecuteSQL("INSERT INTO 区域表 (AreaID, CityName, DistrictName, AreaNo, AreaName, ModDate, FlagDeleted) VALUES ('"
+                + id + "', '上海', '" + district + "', " + no + ", '" + name + "', now(), 0)");
+            return id;
+        }
+
+        private bool SaveNewArea(string name, ModalCloser closer)
+        {
+            using (fmAreaEdit form = new fmAreaEdit())
+            {
+                form.OperateType = "新增";
+                form.DistrictName = district;
+                form.Show();
+                ModalCloser.Pump();
+                ModalCloser.Field<TextBox>(form, "txtAreaName").Text = name;
+                ModalCloser.Field<Button>(form, "btnSave").PerformClick();
+                ModalCloser.Pump();
+                return form.Updateed;
+            }
+        }
+
+        [Fact]
+        public void EditSavesNewAreaOfDistrict()
+        {
+            AddArea("甲", 1);
+            using (ModalCloser closer = new ModalCloser())
+            {
+                Assert.True(SaveNewArea("新片区", closer));
+            }
+            DataTable dt = Areas();
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("新片区", dt.Rows[1]["AreaName"].ToString());
+            Assert.Equal(2, Convert.ToInt32(dt.Rows[1]["AreaNo"]));
+        }
+
+        [Fact]
+        public void EditRefusesBlankName()
+        {
+            using (ModalCloser closer = new ModalCloser())
+            {
+                Assert.False(SaveNewArea("  ", closer));
+                Assert.Contains("保存", closer.Captions);
+            }
+            Assert.Equal(0, Areas().Rows.Count);
+        }
+
+        private fmAreaForm OpenList()
+        {
+            fmAreaForm form = new fmAreaForm();
+            form.Show();
+            ModalCloser.Pump();
+            return form;
+        }
+
+        [Fact]
+        public void ListShowsDistrictAreasAndSavesNewOrder()
+        {
+            AddArea("甲", 1);
+            AddArea("乙", 2);
+            string c = AddArea("丙", 3);
+            using (ModalCloser closer = new ModalCloser())
+            using (fmAreaForm form = OpenList())
+            {
+                DataGridView grid = ModalCloser.Field<DataGridView>(form, "dgvData");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("乙", grid.Rows[1].Cells["AreaName"].Value.ToString());
+
+                grid.CurrentCell = grid[0, 2];
+                ModalCloser.Field<Button>(form, "btnUp").PerformClick();
+                ModalCloser.Field<Button>(form, "btnSave").PerformClick();
+                ModalCloser.Pump();
+            }
+            DataTable dt = Areas();
+            Assert.Equal(new[] { "甲", "丙", "乙" }, new[] { dt.Rows[0]["AreaName"].ToString(), dt.Rows[1]["AreaName"].ToString(), dt.Rows[2]["AreaName"].ToString() });
+            Assert.Equal(c, dt.Rows[1]["AreaID"].ToString());
+            Assert.Equal(2, Convert.ToInt32(dt.Rows[1]["AreaNo"]));
+        }
+
+        [Fact]
+        public void DeleteRefusedWhileAnEstateUsesTheArea()
+        {
+            string a = AddArea("甲", 1);
+            da.ExecuteSQL("INSERT INTO 楼盘字典 (EstateID, EstateName, CityName, DistrictName, AreaID, AreaName, ModDate, FlagDeleted) VALUES ('"
+                + Guid.NewGuid() + "', '测试楼盘', '上海', '" + district + "', '" + a + "', '甲', now(), 0)");
+            using (ModalCloser closer = new ModalCloser())
+            using (fmAreaForm form = OpenList())
+            {
+                ModalCloser.Field<ToolStripButton>(form, "btnDelete").PerformClick();
+                ModalCloser.Pump();
+                Assert.Contains("楼盘删除", closer.Captions);
+            }
+            Assert.Equal(1, Areas().Rows.Count);
+        }
+    }
+}
