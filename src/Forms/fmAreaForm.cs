@@ -673,7 +673,7 @@ namespace BrivaTor.Forms
             this.dgvData.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
             this.dgvData.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Navy;
             this.dgvData.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.White;
-            this.dgvData.RowTemplate.Height = 20;
+            this.dgvData.RowTemplate.Height = 22;
             this.dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvData.DoubleClick += new System.EventHandler(this.dgvData_DoubleClick);
             this.dgvData.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvData_CellEnter);
