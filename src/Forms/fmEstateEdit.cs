@@ -1361,7 +1361,7 @@ namespace BrivaTor.Forms
                 strSQL = strSQL + "          from 地铁信息";
                 strSQL = strSQL + "          order by line";
                 strSQL = strSQL + "        )";
-                strSQL = strSQL + "  WHERE City = '" + cmbCity.Text + "'";
+                strSQL = strSQL + "  WHERE City = '" + cmbCity.Text + "' AND FlagDeleted = 0";
                 strSQL = strSQL + "  order by Line";
                 object[] objs = this.da.GetComboData(strSQL, 2);
                 if (objs.Length == 0)
@@ -1416,7 +1416,7 @@ namespace BrivaTor.Forms
                     strSQL = strSQL + "        MetroName ,";
                     strSQL = strSQL + "        MetroID";
                     strSQL = strSQL + "   FROM 地铁信息";
-                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "'";
+                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "' AND FlagDeleted = 0";
                     strSQL = strSQL + "    AND Line = " + GetCmbID(this.cmbLine1.Text) + "";
                     strSQL = strSQL + "  order by MetroNo ASC";
                     object[] objs = this.da.GetComboData(strSQL, 2);
@@ -1476,7 +1476,7 @@ namespace BrivaTor.Forms
                     strSQL = strSQL + "        MetroName ,";
                     strSQL = strSQL + "        MetroID";
                     strSQL = strSQL + "   FROM 地铁信息";
-                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "'";
+                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "' AND FlagDeleted = 0";
                     strSQL = strSQL + "    AND Line = " + GetCmbID(this.cmbLine2.Text) + "";
                     strSQL = strSQL + "  order by MetroNo ASC";
                     object[] objs = this.da.GetComboData(strSQL, 2);
@@ -1536,7 +1536,7 @@ namespace BrivaTor.Forms
                     strSQL = strSQL + "        MetroName ,";
                     strSQL = strSQL + "        MetroID";
                     strSQL = strSQL + "   FROM 地铁信息";
-                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "'";
+                    strSQL = strSQL + "  WHERE City = '" + this.cmbCity.Text + "' AND FlagDeleted = 0";
                     strSQL = strSQL + "    AND Line = " + GetCmbID(this.cmbLine3.Text) + "";
                     strSQL = strSQL + "  order by MetroNo ASC";
                     object[] objs = this.da.GetComboData(strSQL, 2);

@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivaTor.Database;
+using BrivaTor.Forms;
+using Xunit;
+
+namespace BrivaTor.Tests
+{
+    /// <summary>楼盘字典（fmEstateForm、fmEstateEdit）、地铁站点（fmMetroForm -> fmMetroEdit）、图片浏览（fmImage）</summary>
+    public class EstateTests
+    {
+        private readonly DataAccess da = new DataAccess();
+        // 每次运行用新名字：测试输出目录里的 FLDB.mdb 在多次运行间保留
+        private readonly string tag = new string(Guid.NewGuid().ToString("N").Where(char.IsLetter).Take(6).ToArray());
+
+        public EstateTests()
+        {
+            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.DistrictName = "黄浦区";
+            ClientInfoObject.CurrentUserInfo.UserName = "测试";
+        }
+
+        /// <summary>
+        /// 测试期间：关闭弹出的 MessageBox 并记下其文字；其他模态窗体出现时交给 onForm（在窗体自己的消息循环里执行）
+        /// </summary>
+        private sealed class Dialogs : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            private readonly Timer timer = new Timer { Interval = 100 };
+            private readonly HashSet<Form> seen = new HashSet<Form>();
+
+            public Dialogs(Action<Form> onForm = null)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                        }
+                        else if (onForm != null)
+                        {
+                            Form form = f;
+                            f.BeginInvoke(new Action(() => onForm(form)));
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        private static T Ctl<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        private static void Pick(ComboBox cmb, Func<string, bool> match)
+        {
+            cmb.SelectedIndex = cmb.Items.Cast<object>().ToList().FindIndex(o => match(o.ToString()));
+        }
+
+        private string NewStation(string line)
+        {
+            string id = Guid.NewGuid().ToString();
+            da.ExecuteSQL("INSERT INTO 地铁信息 (MetroID, City, Line, MetroNo, MetroName, ModDate, FlagDeleted) VALUES ('" + id + "', '上海', " + line + ", 1, '站" + tag + "', now(), 0)");
+            return id;
+        }
+
+        private static DataTable Grid(Form f)
+        {
+            return ((DataView)Ctl<DataGridView>(f, "dgvData").DataSource).ToTable();
+        }
+
+        private DataTable Search(fmEstateForm f, string text)
+        {
+            Ctl<TextBox>(f, "txtEstateName").Text = text;
+            Ctl<Button>(f, "btnSearch").PerformClick();
+            return Grid(f);
+        }
+
+        /// <summary>新增楼盘：城区、片区、拼音首字母（拼音字典）、地铁站与步行时间存进 楼盘字典；楼盘字典画面按名称和拼音都查得到</summary>
+        [Fact]
+        public void NewEstateIsSavedAndFoundByNameAndSpell()
+        {
+            string line = new Random().Next(100, 999).ToString();
+            string metroID = NewStation(line);
+            string name = "静安花园" + tag;
+            using (Dialogs dialogs = new Dialogs())
+            using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增", DistrictName = "黄浦区" })
+            {
+                f.Show();
+                ComboBox area = Ctl<ComboBox>(f, "cmbArea");
+                area.SelectedIndex = 0;
+                Ctl<TextBox>(f, "txtEstateName").Text = name;
+                Ctl<TextBox>(f, "txtCompleteYear").Text = "2008";
+                Ctl<TextBox>(f, "txtAddress").Text = "南京西路1号";
+                Pick(Ctl<ComboBox>(f, "cmbLine1"), s => f.GetCmbID(s) == line);
+                Pick(Ctl<ComboBox>(f, "cmbStation1"), s => f.GetCmbID(s) == metroID);
+                Ctl<RadioButton>(f, "rdo20_1").Checked = true;
+                Ctl<Button>(f, "btnSave").PerformClick();
+
+                Assert.True(f.Updateed, string.Join("/", dialogs.Messages));
+                DataRow row = da.GetData("SELECT * FROM 楼盘字典 WHERE EstateName = '" + name + "'").Rows[0];
+                Assert.Equal("黄浦区", row["DistrictName"].ToString());
+                Assert.Equal(f.GetCmbID(area.Text), row["AreaID"].ToString());
+                Assert.Equal("jahy" + tag, row["Spell"].ToString());
+                Assert.Equal(metroID, row["MetroID1"].ToString());
+                Assert.Equal("15", row["MetroTime1"].ToString());
+            }
+            using (fmEstateForm f = new fmEstateForm())
+            {
+                f.Show();
+                Assert.Equal(name, Search(f, name).Rows.Cast<DataRow>().Single()["EstateName"]);
+                Assert.Equal(name, Search(f, "jahy" + tag).Rows.Cast<DataRow>().Single()["EstateName"]);
+            }
+        }
+
+        /// <summary>名称为空时不保存</summary>
+        [Fact]
+        public void BlankNameIsRefused()
+        {
+            int before = da.GetData("SELECT EstateID FROM 楼盘字典").Rows.Count;
+            using (Dialogs dialogs = new Dialogs())
+            using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增", DistrictName = "黄浦区" })
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txtCompleteYear").Text = "2008";
+                Ctl<TextBox>(f, "txtAddress").Text = "南京西路1号";
+                Ctl<Button>(f, "btnSave").PerformClick();
+
+                Assert.False(f.Updateed);
+                Assert.Equal(new[] { "请输入小区/楼盘名称!" }, dialogs.Messages);
+                Assert.Equal(before, da.GetData("SELECT EstateID FROM 楼盘字典").Rows.Count);
+            }
+        }
+
+        /// <summary>有房源使用的楼盘不能删除</summary>
+        [Fact]
+        public void EstateUsedByListingIsNotDeleted()
+        {
+            string name = "删除测试" + tag;
+            string estateID = Guid.NewGuid().ToString();
+            da.ExecuteSQL("INSERT INTO 楼盘字典 (EstateID, EstateName, CityName, DistrictName, Spell, ModDate, FlagDeleted) VALUES ('" + estateID + "', '" + name + "', '上海', '黄浦区', 'scxs', now(), 0)");
+            da.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, CityName, DistrictName, EstateName, EstateID, ModDate, FlagDeleted) VALUES ('" + Guid.NewGuid() + "', '上海', '黄浦区', '" + name + "', '" + estateID + "', now(), 0)");
+            using (Dialogs dialogs = new Dialogs())
+            using (fmEstateForm f = new fmEstateForm())
+            {
+                f.Show();
+                Assert.Equal(1, Search(f, name).Rows.Count);
+                Ctl<ToolStrip>(f, "toolStrip").Items["btnDelete"].PerformClick();
+
+                Assert.Equal(new[] { "此楼盘下已有登录的房源。请先删除此楼盘下的所有房源后，才能删除。" }, dialogs.Messages);
+                Assert.Equal("0", da.GetData("SELECT FlagDeleted FROM 楼盘字典 WHERE EstateID = '" + estateID + "'").Rows[0][0].ToString());
+            }
+        }
+
+        /// <summary>地铁站点画面经 fmMetroEdit 新增站点并列出；楼盘编辑的线路下拉随即提供该线路</summary>
+        [Fact]
+        public void MetroFormAddsStationThatEstateEditOffers()
+        {
+            string line = new Random().Next(1000, 9999).ToString();
+            string station = "站点" + tag;
+            Action<Form> fill = form =>
+            {
+                Ctl<ComboBox>(form, "cmbLine").Text = line;
+                Ctl<TextBox>(form, "txtMetroName").Text = station;
+                Ctl<Button>(form, "btnSave").PerformClick();
+            };
+            using (Dialogs dialogs = new Dialogs(fill))
+            using (fmMetroForm f = new fmMetroForm())
+            {
+                f.Show();
+                Ctl<ToolStrip>(f, "toolStrip").Items["btnAdd"].PerformClick();
+
+                Assert.Equal(new[] { "保存成功!" }, dialogs.Messages);
+                DataRow row = Grid(f).Rows.Cast<DataRow>().Single(r => r["MetroName"].ToString() == station);
+                Assert.Equal(line, row["Line"].ToString());
+            }
+            using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增" })
+            {
+                f.Show();
+                Assert.Contains(Ctl<ComboBox>(f, "cmbLine1").Items.Cast<object>(), o => f.GetCmbID(o.ToString()) == line);
+            }
+        }
+
+        /// <summary>图片浏览里删除图片：调用方的图片清空、NewIMG 置空并标记 ImageChange，随后显示下一张</summary>
+        [Fact]
+        public void ImageViewerRemovesPictureForCaller()
+        {
+            PictureBox[] pictures = new PictureBox[6];
+            ComboBox[] titles = new ComboBox[6];
+            string[] oldImg = new string[6];
+            string[] newImg = new string[6];
+            for (int i = 0; i < 6; i++)
+            {
+                pictures[i] = new PictureBox { Tag = "" };
+                titles[i] = new ComboBox();
+                titles[i].Items.AddRange(new object[] { "", "大门", "花园" });
+                oldImg[i] = newImg[i] = string.Empty;
+            }
+            foreach (int i in new[] { 1, 4 })
+            {
+                pictures[i].Image = new System.Drawing.Bitmap(8, 8);
+                pictures[i].Tag = "p" + i + ".jpg";
+                titles[i].Text = "大门";
+                oldImg[i] = newImg[i] = "\\Images\\p" + i + ".jpg";
+            }
+            using (fmImage f = new fmImage { currIndex = 1, OldIMG = oldImg, NewIMG = newImg, PictureBoxs = pictures, ComboBoxs = titles, ImageChange = new bool[6] })
+            {
+                f.Show();
+                Ctl<Button>(f, "btnDelete").PerformClick();
+
+                Assert.True(f.ImageChange[1]);
+                Assert.True(f.DataIsChange);
+                Assert.Equal(string.Empty, f.NewIMG[1]);
+                Assert.Equal(oldImg[1], f.OldIMG[1]);
+                Assert.Equal("", f.PictureBoxs[1].Tag);
+                Assert.Equal("", f.ComboBoxs[1].Text);
+                Assert.False(f.ImageChange[4]);
+                Assert.Equal(4, f.currIndex);
+            }
+        }
+    }
+}
