@@ -94,7 +94,7 @@ namespace BrivaTor.Forms
             this.dgvData.MultiSelect = false;
             this.dgvData.Name = "dgvData";
             this.dgvData.ReadOnly = true;
-            this.dgvData.RowTemplate.Height = 20;
+            this.dgvData.RowTemplate.Height = 22;
             this.dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvData.DoubleClick += new System.EventHandler(this.dgvData_DoubleClick);
             // 

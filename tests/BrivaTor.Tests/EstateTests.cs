@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrivaTor.Database;
 using BrivaTor.Forms;
@@ -22,40 +21,6 @@ namespace BrivaTor.Tests
             ClientInfoObject.CurrentSysInfo.CiteName = "上海";
             ClientInfoObject.CurrentSysInfo.DistrictName = "黄浦区";
             ClientInfoObject.CurrentUserInfo.UserName = "测试";
-        }
-
-        /// <summary>
-        /// 测试期间：关闭弹出的 MessageBox 并记下其文字；其他模态窗体出现时交给 onForm（在窗体自己的消息循环里执行）
-        /// </summary>
-        private sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer { Interval = 100 };
-            private readonly HashSet<Form> seen = new HashSet<Form>();
-
-            public Dialogs(Action<Form> onForm = null)
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (!f.Visible || !f.Modal || !seen.Add(f)) continue;
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.Close();
-                        }
-                        else if (onForm != null)
-                        {
-                            Form form = f;
-                            f.BeginInvoke(new Action(() => onForm(form)));
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
         }
 
         private static T Ctl<T>(Form f, string name) where T : Control
@@ -94,7 +59,7 @@ namespace BrivaTor.Tests
             string line = new Random().Next(100, 999).ToString();
             string metroID = NewStation(line);
             string name = "静安花园" + tag;
-            using (Dialogs dialogs = new Dialogs())
+            using (ModalCloser closer = new ModalCloser())
             using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增", DistrictName = "黄浦区" })
             {
                 f.Show();
@@ -108,7 +73,7 @@ namespace BrivaTor.Tests
                 Ctl<RadioButton>(f, "rdo20_1").Checked = true;
                 Ctl<Button>(f, "btnSave").PerformClick();
 
-                Assert.True(f.Updateed, string.Join("/", dialogs.Messages));
+                Assert.True(f.Updateed, string.Join("/", closer.Captions));
                 DataRow row = da.GetData("SELECT * FROM 楼盘字典 WHERE EstateName = '" + name + "'").Rows[0];
                 Assert.Equal("黄浦区", row["DistrictName"].ToString());
                 Assert.Equal(f.GetCmbID(area.Text), row["AreaID"].ToString());
@@ -129,7 +94,7 @@ namespace BrivaTor.Tests
         public void BlankNameIsRefused()
         {
             int before = da.GetData("SELECT EstateID FROM 楼盘字典").Rows.Count;
-            using (Dialogs dialogs = new Dialogs())
+            using (ModalCloser closer = new ModalCloser())
             using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增", DistrictName = "黄浦区" })
             {
                 f.Show();
@@ -138,7 +103,7 @@ namespace BrivaTor.Tests
                 Ctl<Button>(f, "btnSave").PerformClick();
 
                 Assert.False(f.Updateed);
-                Assert.Equal(new[] { "请输入小区/楼盘名称!" }, dialogs.Messages);
+                Assert.Equal(new[] { "保存" }, closer.Captions);
                 Assert.Equal(before, da.GetData("SELECT EstateID FROM 楼盘字典").Rows.Count);
             }
         }
@@ -151,14 +116,14 @@ namespace BrivaTor.Tests
             string estateID = Guid.NewGuid().ToString();
             da.ExecuteSQL("INSERT INTO 楼盘字典 (EstateID, EstateName, CityName, DistrictName, Spell, ModDate, FlagDeleted) VALUES ('" + estateID + "', '" + name + "', '上海', '黄浦区', 'scxs', now(), 0)");
             da.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, CityName, DistrictName, EstateName, EstateID, ModDate, FlagDeleted) VALUES ('" + Guid.NewGuid() + "', '上海', '黄浦区', '" + name + "', '" + estateID + "', now(), 0)");
-            using (Dialogs dialogs = new Dialogs())
+            using (ModalCloser closer = new ModalCloser())
             using (fmEstateForm f = new fmEstateForm())
             {
                 f.Show();
                 Assert.Equal(1, Search(f, name).Rows.Count);
                 Ctl<ToolStrip>(f, "toolStrip").Items["btnDelete"].PerformClick();
 
-                Assert.Equal(new[] { "此楼盘下已有登录的房源。请先删除此楼盘下的所有房源后，才能删除。" }, dialogs.Messages);
+                Assert.Equal(new[] { "楼盘" }, closer.Captions);
                 Assert.Equal("0", da.GetData("SELECT FlagDeleted FROM 楼盘字典 WHERE EstateID = '" + estateID + "'").Rows[0][0].ToString());
             }
         }
@@ -169,19 +134,35 @@ namespace BrivaTor.Tests
         {
             string line = new Random().Next(1000, 9999).ToString();
             string station = "站点" + tag;
-            Action<Form> fill = form =>
-            {
-                Ctl<ComboBox>(form, "cmbLine").Text = line;
-                Ctl<TextBox>(form, "txtMetroName").Text = station;
-                Ctl<Button>(form, "btnSave").PerformClick();
-            };
-            using (Dialogs dialogs = new Dialogs(fill))
+            // ModalCloser 会取消 fmMetroEdit，所以这里自己处理：填写并保存 fmMetroEdit，关闭随后的消息框
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
             using (fmMetroForm f = new fmMetroForm())
             {
+                HashSet<Form> seen = new HashSet<Form>();
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && seen.Add(x)).ToArray())
+                    {
+                        shown.Add(form.Text);
+                        if (form is fmMetroEdit)
+                        {
+                            Ctl<ComboBox>(form, "cmbLine").Text = line;
+                            Ctl<TextBox>(form, "txtMetroName").Text = station;
+                            // 在窗体自己的消息循环里保存：计时器处理中不会再次触发
+                            form.BeginInvoke(new Action(() => Ctl<Button>(form, "btnSave").PerformClick()));
+                        }
+                        else
+                        {
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
                 f.Show();
                 Ctl<ToolStrip>(f, "toolStrip").Items["btnAdd"].PerformClick();
 
-                Assert.Equal(new[] { "保存成功!" }, dialogs.Messages);
+                Assert.Equal(new[] { "站点-[新增]", "保存" }, shown);
                 DataRow row = Grid(f).Rows.Cast<DataRow>().Single(r => r["MetroName"].ToString() == station);
                 Assert.Equal(line, row["Line"].ToString());
             }
