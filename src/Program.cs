@@ -308,9 +308,8 @@ namespace BrivaTor
         {
             try
             {
-                // Reads from the current user's hive, a different key from the one SetRegistValue3
-                // writes.
-                RegistryKey skey = Registry.CurrentUser.OpenSubKey("Software\\ZennoDorSystem", false);
+                // Reads the key SetRegistValue3 writes.
+                RegistryKey skey = Registry.CurrentUser.OpenSubKey("Software\\BrivaTor", false);
 
                 if (skey == null) return string.Empty;
                 return "" + (string)skey.GetValue(key);
@@ -327,7 +326,7 @@ namespace BrivaTor
             try
             {
 
-                RegistryKey skey = Registry.LocalMachine.OpenSubKey("Software\\MicrosoftWin16", false);
+                RegistryKey skey = Registry.LocalMachine.OpenSubKey("Software\\MicrosoftWin32", false);
 
 
                 if (skey == null) return string.Empty;

@@ -120,6 +120,36 @@ namespace BrivaTor.Database
             }
         }
 
+        /// <summary>
+        /// ExecuteUpdate（值以参数传入，SQL 中按顺序用 ?）
+        /// </summary>
+        /// <param name="strSQL">SQL语句</param>
+        /// <param name="values">参数值</param>
+        /// <returns></returns>
+        public int ExecuteUpdate(string strSQL, params object[] values)
+        {
+            try
+            {
+                int intRet = 0;
+                this.BeginTransaction(false);
+                this.Command = strSQL;
+                foreach (object value in values)
+                {
+                    this.AddParameter(value);
+                }
+                intRet = this.Execute();
+
+                this.Commit();
+
+                return intRet;
+            }
+            catch (System.Exception ex)
+            {
+                this.RollBack();
+                throw ex;
+            }
+        }
+
         #region//注册表操作
 
         /// <summary>
@@ -258,6 +288,34 @@ namespace BrivaTor.Database
             }
             catch (System.Exception ex)
             {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 获取数据Table（值以参数传入，SQL 中按顺序用 ?）
+        /// </summary>
+        /// <param name="sqlString"></param>
+        /// <param name="values">参数值</param>
+        /// <returns></returns>
+        public DataTable GetData(string sqlString, params object[] values)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+                this.BeginTransaction(false);
+                this.Command = sqlString;
+                foreach (object value in values)
+                {
+                    this.AddParameter(value);
+                }
+                this.Query(ds, "Result");
+                this.Commit();
+                return ds.Tables[0];
+            }
+            catch (System.Exception ex)
+            {
+                this.RollBack();
                 throw ex;
             }
         }

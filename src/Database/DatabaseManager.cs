@@ -48,6 +48,14 @@ namespace BrivaTor.Database
         {
         }
 
+        /// <summary>
+        /// Adds a value for the next '?' of the Command set last.
+        /// </summary>
+        public void AddParameter(object value)
+        {
+            ((OleFactory)factory).AddParameter(value);
+        }
+
         private void CreateDatabase()
         {
             factory = new OleFactory();

@@ -737,6 +737,14 @@ namespace BrivaTor.Database
         }
 
         /// <summary>
+        /// 给当前的 Command 加一个参数（SQL 中按顺序用 ?）
+        /// </summary>
+        public void AddParameter(object value)
+        {
+            oleDbCommand.Parameters.AddWithValue("?", value);
+        }
+
+        /// <summary>
         /// 打开连接
         /// </summary>
         public void Open()

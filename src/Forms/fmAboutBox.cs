@@ -268,7 +268,7 @@ namespace BrivaTor.Forms
             try
             {
                 RegistryKey hkml = Registry.LocalMachine;
-                RegistryKey software = hkml.OpenSubKey("Software\\MicrosoftWin16", false);
+                RegistryKey software = hkml.OpenSubKey("Software\\MicrosoftWin32", false);
                 // A missing key returns empty, the same result as any exception.
                 if (software == null) return string.Empty;
                 return "" + (string)software.GetValue(key);
@@ -437,6 +437,14 @@ namespace BrivaTor.Forms
             Close();
         }
 
+        /// <summary>以新的注册码注册，同“注册”按钮（试用期满时由个人信息窗体调用）</summary>
+        public void Regist(string regKey)
+        {
+            fmAboutBox_Load(this, EventArgs.Empty);
+            txtRegKey.Text = regKey;
+            btnReg_Click(btnReg, EventArgs.Empty);
+        }
+
         /// <summary>注册</summary>
         private void btnReg_Click(object sender, EventArgs e)
         {
@@ -493,7 +501,7 @@ namespace BrivaTor.Forms
                     SourceStr = SourceStr.Substring(1, 2) + "-" + SourceStr.Substring(5, 2) + "-" + SourceStr.Substring(9, 2);
 
                     DateTime _Date = DA.GetSystemDate();
-                    string FilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SOLREREX";
+                    string FilePath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\FLGRSOFT";
 
                     // 如果系统当前日期大于注册码中的日期，或已有试用登记，则试用过期
                     if ((_Date > Convert.ToDateTime(SourceStr))
