@@ -80,9 +80,9 @@ namespace BrivaTor
         { 
             // The copy is made only when the old folder exists and no database exists yet, so an
             // existing FLDB.mdb is never overwritten.
-            if (Directory.Exists(Application.StartupPath + "\\客户端") && !File.Exists(Application.StartupPath + "\\FLDB.mdb"))
+            if (Directory.Exists(Path.Combine(Application.StartupPath, "客户端")) && !File.Exists(Path.Combine(Application.StartupPath, "FLDB.mdb")))
             {
-                File.Copy(Application.StartupPath + "\\客户端\\FLDB.mdb", Application.StartupPath + "\\FLDB.mdb", true);
+                File.Copy(Path.Combine(Application.StartupPath, "客户端", "FLDB.mdb"), Path.Combine(Application.StartupPath, "FLDB.mdb"), true);
             }
         }
 
@@ -152,7 +152,7 @@ namespace BrivaTor
             XmlNodeList v_nodeList;
             int moduleLength;
             v_xmld = new XmlDataDocument();
-            v_xmld.Load(Application.StartupPath + "\\ZennoDorSoftLoader.exe.config");
+            v_xmld.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
             v_nodeList = v_xmld.SelectNodes("configuration/update/module");
             for (moduleLength = 0; moduleLength < v_nodeList.Count; moduleLength++)
             {

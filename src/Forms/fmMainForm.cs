@@ -438,7 +438,7 @@ namespace BrivaTor.Forms
                     string[] allFiles = System.IO.Directory.GetFiles(strPath);
                     foreach (string fileName in allFiles)
                     {
-                        string fileName1 = fileName.Replace(strPath + "\\", "");
+                        string fileName1 = Path.GetFileName(fileName);
                         // Only files this routine made are considered. The ten characters after
                         // "FLDB_" hold the date in yyyy-MM-dd, and files more than one month old
                         // are deleted. Any error here is ignored so the new backup still runs.
@@ -458,11 +458,11 @@ namespace BrivaTor.Forms
                 }
                 #endregion
 
-                strPath = strPath + "\\" + "FLDB_" + DateTime.Now.ToString("yyyy-MM-dd") + "_系统自动备份.bak";
+                strPath = Path.Combine(strPath, "FLDB_" + DateTime.Now.ToString("yyyy-MM-dd") + "_系统自动备份.bak");
                 // A backup already made the same day is not overwritten. The date is recorded only
                 // after the copy, so a failed copy is retried on the next exit.
                 if (!System.IO.File.Exists(strPath))
-                    System.IO.File.Copy(Application.StartupPath + "\\" + "FLDB.MDB", strPath);
+                    System.IO.File.Copy(Path.Combine(Application.StartupPath, "FLDB.mdb"), strPath);
                 SetRegistValue("SysAutoDBBackup", DateTime.Now.ToString("yyyy/MM/dd"));
             }
             catch (System.Exception)
@@ -882,7 +882,7 @@ namespace BrivaTor.Forms
             MustUpdate = serverVersion[serverVersion.Length - 1].ToString() == "1";
             XmlDocument doc = new XmlDataDocument();
             doc.XmlResolver = null;
-            doc.Load(Application.StartupPath + "\\ZennoDorSoftLoader.exe.config");
+            doc.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
             XmlNodeList tabletNodeLst = doc.SelectNodes("configuration/update/module");   //查出module这个元素节点集合  
             for (int i = 0; i < tabletNodeLst.Count; i++)
             {
@@ -905,7 +905,7 @@ namespace BrivaTor.Forms
         {
             try
             {
-                string strSqlFile = Application.StartupPath + "\\UpdateSQL.sql";
+                string strSqlFile = Path.Combine(Application.StartupPath, "UpdateSQL.sql");
                 if (File.Exists(strSqlFile))
                 {
                     TxtFile tf = new TxtFile(strSqlFile);
