@@ -406,10 +406,10 @@ namespace BrivaTor.Forms
         private void IsBackupRestore()
         {
             // The D: folder is checked first. C: is used only when D: has no such folder.
-            string BakPath = "D:\\房联个人出租管理系统数据库备份";
+            string BakPath = "D:\\房联个人出租管理系统数据库备份".Replace('\\', System.IO.Path.DirectorySeparatorChar);
             if (!System.IO.Directory.Exists(BakPath))
             {
-                BakPath = "C:\\房联个人出租管理系统数据库备份";
+                BakPath = "C:\\房联个人出租管理系统数据库备份".Replace('\\', System.IO.Path.DirectorySeparatorChar);
             }
 
             if (System.IO.Directory.Exists(BakPath))

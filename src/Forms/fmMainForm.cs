@@ -412,7 +412,7 @@ namespace BrivaTor.Forms
                 // rules.
                 if (!(DateTime.Now >= Convert.ToDateTime(LastUpdate).AddDays(7))) return;
 
-                string strPath = "D:\\房联个人出租管理系统数据库备份";
+                string strPath = "D:\\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
                 // If the D: folder cannot be created, for example when there is no D drive, C: is
                 // used instead. A failure on C: ends the backup without recording a date.
                 try
@@ -424,7 +424,7 @@ namespace BrivaTor.Forms
                 }
                 catch (System.Exception)
                 {
-                    strPath = "C:\\房联个人出租管理系统数据库备份";
+                    strPath = "C:\\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
                     if (!Directory.Exists(strPath))
                     {
                         Directory.CreateDirectory(strPath);
