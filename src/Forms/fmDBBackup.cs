@@ -7,7 +7,7 @@ namespace BrivaTor.Forms
 {
     public partial class fmDBBackup : fmBaseForm
     {
-        private string path = @"D:\房联个人出租管理系统数据库备份";
+        private string path = @"D:\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
 
         public fmDBBackup()
         {
@@ -32,7 +32,7 @@ namespace BrivaTor.Forms
             }
             catch (System.Exception)
             {
-                path = @"C:\房联个人出租管理系统数据库备份";
+                path = @"C:\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
