@@ -915,6 +915,9 @@ namespace BrivaTor.Forms
         {
             try
             {
+                // GDI+ 直接用路径读写文件，Windows 以外不认 '\'（MONO_IOMAP 只管托管的文件操作）
+                frompath = frompath.Replace('\\', Path.DirectorySeparatorChar);
+                topath = topath.Replace('\\', Path.DirectorySeparatorChar);
                 if (strText != string.Empty)
                 {
                     topath += "_bak";

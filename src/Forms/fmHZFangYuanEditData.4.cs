@@ -1046,7 +1046,7 @@ namespace BrivaTor.Forms
                     if (this.PictureBoxs[i].Tag == null || this.PictureBoxs[i].Tag.ToString() == "")
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        string strFileName = strFileNames[iCount].Substring(strFileNames[iCount].LastIndexOf('\\') + 1);
+                        string strFileName = Path.GetFileName(strFileNames[iCount]);
                         // A GUID prefix makes each temporary copy unique, so two selections with
                         // the same file name do not overwrite each other.
                         string strTempFile1 = strTempPath + "\\" + Guid.NewGuid().ToString() + "_" + strFileName;
