@@ -16,7 +16,7 @@ namespace BrivaTor.Forms
         }
 
         //检索SQL
-        private string GetStrSQL()
+        private string GetStrSQL(out object[] values)
         {
             string strSQL = " SELECT";
             strSQL += "      MetroID ,";
@@ -26,11 +26,13 @@ namespace BrivaTor.Forms
             strSQL += "      MetroName";
             strSQL += " FROM";
             strSQL += "      地铁信息";
-            strSQL += " WHERE City = '" + QuoteStr(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+            strSQL += " WHERE City = ? AND FlagDeleted = 0";
+            values = new object[] { CurrentSysInfo.CiteName };
             // "不限" 不按号线过滤
             if (this.cmbLine.Text.Trim() != string.Empty && this.cmbLine.Text.Trim() != "不限")
             {
-                strSQL += " AND Line = " + Convert.ToInt32(this.cmbLine.Text.Trim()).ToString();
+                strSQL += " AND Line = ?";
+                values = new object[] { CurrentSysInfo.CiteName, Convert.ToInt32(this.cmbLine.Text.Trim()) };
             }
             strSQL += " ORDER BY";
             strSQL += "    Line ,";
@@ -70,11 +72,14 @@ namespace BrivaTor.Forms
             string strSQL = "SELECT";
             strSQL += "        Distinct Line";
             strSQL += "   FROM 地铁信息";
-            strSQL += " WHERE City='" + QuoteStr(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+            strSQL += " WHERE City = ? AND FlagDeleted = 0";
             strSQL += "         order by Line";
             this.cmbLine.Items.Clear();
             this.cmbLine.Items.Add("不限");
-            this.cmbLine.Items.AddRange(da.GetComboData(strSQL, 1));
+            foreach (DataRow row in da.GetData(strSQL, CurrentSysInfo.CiteName).Rows)
+            {
+                this.cmbLine.Items.Add(row[0].ToString());
+            }
             this.cmbLine.Text = strLine;
             if (this.cmbLine.SelectedIndex == -1)
             {
@@ -94,7 +99,9 @@ namespace BrivaTor.Forms
                 form1.ChangeLabel("正在读取[地铁站点]，请稍后．．．");
                 Application.DoEvents();
                 this.Cursor = Cursors.WaitCursor;
-                DataTable dt = da.GetData(GetStrSQL());
+                object[] values;
+                string strSQL = GetStrSQL(out values);
+                DataTable dt = da.GetData(strSQL, values);
                 this.lblRecordCount.Text = "站点共： " + dt.Rows.Count.ToString() + " 个";
                 this.lblRecordCount.ForeColor = Color.Red;
                 dgvData.AutoGenerateColumns = false;
@@ -212,9 +219,9 @@ namespace BrivaTor.Forms
                 string strCheck = "SELECT";
                 strCheck += "        COUNT(*)";
                 strCheck += "   FROM 楼盘字典";
-                strCheck += "  WHERE (MetroID1 = '" + QuoteStr(MetroID) + "' OR MetroID2 = '" + QuoteStr(MetroID) + "' OR MetroID3 = '" + QuoteStr(MetroID) + "')";
+                strCheck += "  WHERE (MetroID1 = ? OR MetroID2 = ? OR MetroID3 = ?)";
                 strCheck += " AND FlagDeleted = 0";
-                if (da.DataExists(strCheck))
+                if (Convert.ToInt32(da.GetData(strCheck, MetroID, MetroID, MetroID).Rows[0][0]) > 0)
                 {
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("已有楼盘使用此站点。请先修改这些楼盘的地铁站点后，才能删除。", "删除站点", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -226,8 +233,8 @@ namespace BrivaTor.Forms
                     return;
                 }
                 strCheck = "  UPDATE 地铁信息 SET FlagDeleted = 1,ModDate = now()";
-                strCheck += "          WHERE MetroID='" + QuoteStr(MetroID) + "'";
-                da.ExecuteSQL(strCheck);
+                strCheck += "          WHERE MetroID = ?";
+                da.ExecuteUpdate(strCheck, MetroID);
                 MessageBox.Show("删除成功!", "删除", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 InitComboLine();
                 btnSearch.PerformClick();
