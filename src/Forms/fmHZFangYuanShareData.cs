@@ -516,7 +516,7 @@ namespace BrivaTor.Forms
                 strSQL += "       Sex = '" + QuoteStr(dt.Rows[0]["Sex"].ToString()) + "' ,";
                 strSQL += "       [IMG] = '" + QuoteStr(dt.Rows[0]["IMG"].ToString()) + "',";
                 strSQL += "       ModDate = getdate()";
-                strSQL += " WHERE UserID = '" + Program.GetRegistValue("REGKEY") + "'";
+                strSQL += " WHERE UserID = '" + GetRegistValue("REGKEY") + "'";
                 if (dt.Rows[0]["IMG"].ToString() != string.Empty)
                 {
                     daNet.ImageUpload("A", dt.Rows[0]["IMG"].ToString());
