@@ -421,7 +421,7 @@ namespace BrivaTor.Forms
                             tabControl1.SelectedTab = tabImages2;
                         }
                         Cursor = Cursors.WaitCursor;
-                        String LocalImagePath = PathList[j].Substring(PathList[j].LastIndexOf('\\') + 1);
+                        String LocalImagePath = Path.GetFileName(PathList[j]);
                         String LocalTempImagePath = TempPath + "\\" + Guid.NewGuid().ToString() + "_" + LocalImagePath;
                         if (File.Exists(LocalTempImagePath)) File.Delete(LocalTempImagePath);
 
@@ -645,7 +645,7 @@ namespace BrivaTor.Forms
                     if (PictureBoxs[i].Tag == null || PictureBoxs[i].Tag.ToString() == "")
                     {
                         Cursor = Cursors.WaitCursor;
-                        String LocalImagePath = PathList[j].Substring(PathList[j].LastIndexOf('\\') + 1);
+                        String LocalImagePath = Path.GetFileName(PathList[j]);
                         String LocalTempImagePath = TempPath + "\\" + Guid.NewGuid().ToString() + "_" + LocalImagePath;
                         if (File.Exists(LocalTempImagePath)) File.Delete(LocalTempImagePath);
 

@@ -1390,7 +1390,7 @@ namespace BrivaTor.Forms
                     if (PictureBoxs[i].Tag == null || PictureBoxs[i].Tag.ToString() == "")
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        string FileName = Fa[j].Substring(Fa[j].LastIndexOf('\\') + 1);
+                        string FileName = Path.GetFileName(Fa[j]);
                         string NName = TempPath + "\\" + Guid.NewGuid() + "_" + FileName;
                         File.Delete(NName);// 图片
                         NewIMG[i] = "\\Images\\室内图片\\个人出租\\"
