@@ -1184,7 +1184,7 @@ namespace BrivaTor.Forms
             {
                 if (this.tabControl1.SelectedTab == this.tabImages1 || this.tabControl1.SelectedTab == this.tabImages2)
                 {
-                    if (this.IsLoadImage) return;
+                    if (this.IsLoadImage) { WaitingForm.Close(); return; }
                     this.tabControl1.Enabled = false;
                     Application.DoEvents();
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;

@@ -35,6 +35,7 @@ namespace BrivaTor.Forms
             this.ComboBoxs = f.ComboBoxs;
             this.ImageChange = f.ImageChange;
             this.DataIsChange = f.DataIsChange;
+            if (this.DataIsChange) this.btnSave.Enabled = true;     //图片浏览中删除或改标题后可以保存
             this.Cursor = Cursors.Default;
         }
         //图片标题改变

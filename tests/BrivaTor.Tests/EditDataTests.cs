@@ -212,7 +212,7 @@ namespace BrivaTor.Tests
         }
 
         /// <summary>Mono 的文件对话框是托管窗体：填入文件名并按“打开”</summary>
-        private static Timer ChooseFile(OpenFileDialog dialog, string file)
+        internal static Timer ChooseFile(OpenFileDialog dialog, string file)
         {
             Timer timer = new Timer();
             timer.Interval = 200;

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrivaTor.Database;
@@ -171,6 +174,31 @@ namespace BrivaTor.Tests
                 f.Show();
                 Assert.Contains(Ctl<ComboBox>(f, "cmbLine1").Items.Cast<object>(), o => f.GetCmbID(o.ToString()) == line);
             }
+        }
+
+        /// <summary>修改楼盘时从文件添加小区图片：保存后有 小区图片 记录，Images\ 下是缩到 600 宽的文件</summary>
+        [Fact]
+        public void PhotoFromFileIsSavedIntoEstateImages()
+        {
+            string estateID = Guid.NewGuid().ToString();
+            da.ExecuteSQL("INSERT INTO 楼盘字典 (EstateID, EstateName, CityName, DistrictName, Spell, Address, CompleteYear, ModDate, FlagDeleted) VALUES ('" + estateID + "', '图片花园" + tag + "', '上海', '黄浦区', 'tphy', '中山路1号', '2008', now(), 0)");
+            string source = Path.Combine(Path.GetTempPath(), tag + ".jpg");
+            using (Bitmap bmp = new Bitmap(1200, 900)) bmp.Save(source, ImageFormat.Jpeg);
+            using (fmEstateEdit f = new fmEstateEdit { OperateType = "修改", DistrictName = "黄浦区", EstateID = estateID })
+            {
+                f.Show();
+                Ctl<TabControl>(f, "tabControl1").SelectedTab = ModalCloser.Field<TabPage>(f, "tabImages1");
+                using (EditDataTests.ChooseFile(ModalCloser.Field<OpenFileDialog>(f, "openFileDialog1"), source))
+                    Ctl<Button>(f, "btnSelect").PerformClick();
+                using (new ModalCloser())
+                    Ctl<Button>(f, "btnSave").PerformClick();
+                Assert.True(f.Updateed);
+            }
+            File.Delete(source);
+            string path = da.GetData("SELECT ImagePath FROM 小区图片 WHERE EstateID = '" + estateID + "' AND FlagDeleted = 0").Rows.Cast<DataRow>().Single()[0].ToString();
+            Assert.StartsWith(@"\Images\小区图片\", path);
+            using (Image saved = Image.FromFile((Application.StartupPath + path).Replace('\\', Path.DirectorySeparatorChar)))
+                Assert.Equal(600, saved.Width);
         }
 
         /// <summary>图片浏览里删除图片：调用方的图片清空、NewIMG 置空并标记 ImageChange，随后显示下一张</summary>
