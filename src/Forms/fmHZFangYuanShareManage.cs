@@ -172,7 +172,7 @@ namespace BrivaTor.Forms
         {
                 string strSQLZennoDor;
 
-                strSQLZennoDor  =  "select tb1.PropertyID AS PropertyID1,iif(PropertyOccupy='空房' OR now() > TB3.CheckOutDate,'随时入住',format(TB3.CheckOutDate,'yyyy/MM/dd')) AS CheckOutDate1,";
+                strSQLZennoDor  =  "select tb1.PropertyID AS PropertyID1,iif(PropertyOccupy='空房' OR now() > TB3.CheckOutDate,'随时入住',format(TB3.CheckOutDate,'yyyy年MM月dd日')) AS CheckOutDate1,";
                 strSQLZennoDor += "        TB1.* ,TB3.*,TB3.NetShared AS NetShared1,";
                 strSQLZennoDor += "        cstr(TB1.[Floor]) + '/' + cstr(TB1.FloorAll) as [FloorDGV],";
                 strSQLZennoDor += "        cstr(TB1.CountF) + '-' + cstr(TB1.CountT) + '-' + cstr(TB1.CountW) + '-' + cstr(TB1.CountY) AS [Count],";
@@ -1074,7 +1074,7 @@ namespace BrivaTor.Forms
         private void fmFanYuanManage_FormClosed(object sender, FormClosedEventArgs e)
         {
             fmMainForm f = (fmMainForm)this.MdiParent;
-            f.btnHZFanYuan.ForeColor = Color.Black;
+            f.btnFanYuanShare.ForeColor = Color.Black;
         }
 
 
@@ -1224,7 +1224,7 @@ namespace BrivaTor.Forms
         private void fmFanYuanManage_Activated(object sender, EventArgs e)
         {
             fmMainForm f = (fmMainForm)this.MdiParent;
-            f.btnHZFanYuan.ForeColor = Color.Red;
+            f.btnFanYuanShare.ForeColor = Color.Red;
         }
         #endregion
 
