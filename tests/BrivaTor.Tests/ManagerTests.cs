@@ -35,7 +35,7 @@ namespace BrivaTor.Tests
         private readonly string key = "T-" + Guid.NewGuid().ToString("N").Substring(0, 12);
         private readonly string oldRegKey = NetDataAccess.GetRegistValue("REGKEY");
         private readonly bool addedUser;
-        private readonly fmMainForm main = new QuietMainForm();
+        private readonly List<Form> mains = new List<Form>();
         private readonly List<string> captions = new List<string>();
         private readonly Timer answerer = new Timer();
         private readonly HashSet<Form> saved = new HashSet<Form>();
@@ -78,14 +78,13 @@ namespace BrivaTor.Tests
                 }
             };
             answerer.Start();
-            main.Show();
         }
 
         public void Dispose()
         {
             answerer.Stop();
             answerer.Dispose();
-            main.Dispose();
+            foreach (Form main in mains) main.Dispose();
             new NetDataAccess(key).SetRegistValue("REGKEY", oldRegKey);
             foreach (string d in new[] { district, district2 })
             {
@@ -119,8 +118,12 @@ namespace BrivaTor.Tests
 
         private T Open<T>() where T : Form, new()
         {
+            // 每个画面一个主窗体：Mono 下主窗体显示后再挂 MDI 子窗体，在别的测试跑过 Application.Run 之后会被拒绝
+            QuietMainForm main = new QuietMainForm();
+            mains.Add(main);
             T form = new T();
             form.MdiParent = main;
+            main.Show();
             form.Show();
             ModalCloser.Pump();
             return form;
