@@ -43,6 +43,7 @@ namespace BrivaTor.Tests
         public ManagerTests(ServerFixture fx)
         {
             this.fx = fx;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");   // 程序在中文区域设置下运行
             foreach (string d in new[] { district, district2 })
                 da.ExecuteSQL("INSERT INTO 城区 (CityName, DistrictName, DistrictNo, FlagDeleted) VALUES ('上海', '" + d + "', 998, 0)");
             ClientInfoObject.CurrentSysInfo.CiteName = "上海";
@@ -84,7 +85,6 @@ namespace BrivaTor.Tests
         {
             answerer.Stop();
             answerer.Dispose();
-            foreach (Form main in mains) main.Dispose();
             new NetDataAccess(key).SetRegistValue("REGKEY", oldRegKey);
             foreach (string d in new[] { district, district2 })
             {
@@ -94,6 +94,7 @@ namespace BrivaTor.Tests
             }
             if (addedUser)
                 da.ExecuteSQL("DELETE FROM 业主挂牌用户 WHERE UserID = '" + key + "'");
+            foreach (Form main in mains) main.Dispose();
         }
 
         // 一套房源与其中一个房间，返回 RoomID
