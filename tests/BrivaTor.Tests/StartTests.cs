@@ -127,9 +127,11 @@ namespace BrivaTor.Tests
         public string For(string machine, DateTime until) { return Encode2(machine + "-" + until.ToString("0yy-0MM-0dd")); }
     }
 
-    public class StartTests : IClassFixture<StartFixture>, IClassFixture<ServerFixture>
+    public class StartTests : IClassFixture<StartFixture>, IClassFixture<ServerFixture>, IDisposable
     {
         private readonly StartFixture fx;
+        // 测试做出的主窗体：测试结束时释放，免得它们 10 秒后的升级检查打扰后面的测试
+        private readonly List<fmMainForm> mains = new List<fmMainForm>();
         private readonly ServerFixture server;
         private readonly DataAccess da = new DataAccess();
 
@@ -140,6 +142,19 @@ namespace BrivaTor.Tests
             // 程序按中文区域设置读试用码里的日期
             Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
             da.ExecuteUpdate("DELETE FROM 业主挂牌用户");
+        }
+
+        public void Dispose()
+        {
+            foreach (fmMainForm main in mains)
+                main.Dispose();
+        }
+
+        private fmMainForm Main()
+        {
+            fmMainForm main = new fmMainForm();
+            mains.Add(main);
+            return main;
         }
 
         private void AddUser(string userID, string password)
@@ -169,7 +184,7 @@ namespace BrivaTor.Tests
                 Ui.Click(f, "btnReg");
             }))
             {
-                fmMainForm main = new fmMainForm();
+                fmMainForm main = Main();
                 main.Shown += delegate { mainShown = true; };
                 // Mono：主窗体在自己的 Load 中被 Application.Exit 关闭后，Run 再显示它时抛出 ObjectDisposedException
                 try { Application.Run(main); }
@@ -194,12 +209,12 @@ namespace BrivaTor.Tests
         {
             TrialCode code = new TrialCode();
             AddUser(code.For(code.Machine, DateTime.Now.AddDays(40)), "");
-            Assert.True((bool)Call(new fmMainForm(), "CheckLicense"));
+            Assert.True((bool)Call(Main(), "CheckLicense"));
 
             da.ExecuteUpdate("UPDATE 业主挂牌用户 SET UserID = ?", code.For("123-456-789-012-345", DateTime.Now.AddDays(40)));
             using (Ui ui = new Ui().On("fmAboutBox", f => f.Close()))
             {
-                Assert.False((bool)Call(new fmMainForm(), "CheckLicense"));
+                Assert.False((bool)Call(Main(), "CheckLicense"));
                 Assert.Contains("fmAboutBox", ui.FormsSeen);
             }
         }
@@ -213,7 +228,7 @@ namespace BrivaTor.Tests
             {
                 using (Ui ui = new Ui().On("fmUserEdit", f => f.Close()))
                 {
-                    Assert.False((bool)Call(new fmMainForm(), "CheckLicense"));
+                    Assert.False((bool)Call(Main(), "CheckLicense"));
                     Assert.Contains(ui.Messages, m => m.Contains("试用期已过"));
                     Assert.Contains("fmUserEdit", ui.FormsSeen);
                 }
@@ -298,7 +313,7 @@ namespace BrivaTor.Tests
             string file = Path.Combine(Application.StartupPath, "UpdateSQL.sql");
             // 程序以系统默认编码读这个文件
             File.WriteAllText(file, "UPDATE 业主挂牌用户 SET Tel = '555'\n/\nNOT A STATEMENT\n/\nUPDATE 业主挂牌用户 SET QQ = '777'\n/\n", System.Text.Encoding.Default);
-            Call(new fmMainForm(), "ExitUpdateSQL");
+            Call(Main(), "ExitUpdateSQL");
             Assert.False(File.Exists(file));
             Assert.Equal("555", User()["Tel"]);
             Assert.Equal("777", User()["QQ"]);
@@ -308,7 +323,7 @@ namespace BrivaTor.Tests
         public void BackupOnExit_CopiesDatabaseOnceLastIsSevenDaysOld()
         {
             string bak = Path.Combine(fx.BackupDir, "房联个人出租管理系统数据库备份", "FLDB_" + DateTime.Now.ToString("yyyy-MM-dd") + "_系统自动备份.bak");
-            fmMainForm main = new fmMainForm();
+            fmMainForm main = Main();
             main.SetRegistValue("SysAutoDBBackup", DateTime.Now.AddDays(-3).ToString("yyyy/MM/dd"));
             Call(main, "SystemAutoUpdate");
             Assert.False(File.Exists(bak));
