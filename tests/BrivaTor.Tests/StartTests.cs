@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
@@ -38,7 +38,10 @@ namespace BrivaTor.Tests
             }
             dbSaved = db + ".start-tests";
             File.Copy(db, dbSaved, true);
+            // 别的测试留下的备份文件夹先挪开：有备份时注册对话框会先提出恢复
             backupDirExisted = Directory.Exists(BackupDir);
+            if (backupDirExisted)
+                Directory.Move(BackupDir, BackupDir + ".start-tests");
         }
 
         private static RegistryKey Hive(string h) { return h == "LM" ? Registry.LocalMachine : Registry.CurrentUser; }
@@ -57,8 +60,10 @@ namespace BrivaTor.Tests
             }
             File.Copy(dbSaved, db, true);
             File.Delete(dbSaved);
-            if (!backupDirExisted && Directory.Exists(BackupDir))
+            if (Directory.Exists(BackupDir))
                 Directory.Delete(BackupDir, true);
+            if (backupDirExisted)
+                Directory.Move(BackupDir + ".start-tests", BackupDir);
         }
     }
 
@@ -175,26 +180,40 @@ namespace BrivaTor.Tests
         {
             string keyCD = null, regKey = null;
             bool mainShown = false;
-            using (Ui ui = new Ui().On("fmAboutBox", f =>
+            // 程序的消息循环在自己的线程里跑：它结束时的 Application.Exit 不影响后面测试的窗体
+            Exception failure = null;
+            Thread ui_thread = new Thread(() =>
             {
-                keyCD = f.Controls.Find("txtKeyCD", true)[0].Text;
-                regKey = f.Controls.Find("txtRegKey", true)[0].Text;
-                Ui.Set(f, "txtUserName", "王先生");
-                Ui.Get<ComboBox>(f, "cmbCity").SelectedIndex = 1;
-                Ui.Click(f, "btnReg");
-            }))
-            {
-                fmMainForm main = Main();
-                main.Shown += delegate { mainShown = true; };
-                // Mono：主窗体在自己的 Load 中被 Application.Exit 关闭后，Run 再显示它时抛出 ObjectDisposedException
-                try { Application.Run(main); }
-                catch (ObjectDisposedException) { }
-                // 那时 Application.Exit 的退出消息还没被取走：让一个空的模态循环取走它，免得它结束后面测试的对话框
-                ui.On("Form", f => f.Close());
-                using (Form drain = new Form())
-                    drain.ShowDialog();
-                Assert.Contains("fmAboutBox", ui.FormsSeen);
-            }
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+                try
+                {
+                    using (Ui ui = new Ui().On("fmAboutBox", f =>
+                    {
+                        keyCD = f.Controls.Find("txtKeyCD", true)[0].Text;
+                        regKey = f.Controls.Find("txtRegKey", true)[0].Text;
+                        Ui.Set(f, "txtUserName", "王先生");
+                        Ui.Get<ComboBox>(f, "cmbCity").SelectedIndex = 1;
+                        Ui.Click(f, "btnReg");
+                    }))
+                    {
+                        fmMainForm main = Main();
+                        main.Shown += delegate { mainShown = true; };
+                        // Mono：主窗体在自己的 Load 中被 Application.Exit 关闭后，Run 再显示它时抛出 ObjectDisposedException
+                        try { Application.Run(main); }
+                        catch (ObjectDisposedException) { }
+                        // 那时 Application.Exit 的退出消息还没被取走：让一个空的模态循环取走它，免得它结束后面测试的对话框
+                        ui.On("Form", f => f.Close());
+                        using (Form drain = new Form())
+                            drain.ShowDialog();
+                        Assert.Contains("fmAboutBox", ui.FormsSeen);
+                    }
+                }
+                catch (Exception ex) { failure = ex; }
+            });
+            ui_thread.SetApartmentState(ApartmentState.STA);
+            ui_thread.Start();
+            ui_thread.Join();
+            if (failure != null) throw failure;
             Assert.False(mainShown);
             Assert.Equal(new TrialCode().Machine, keyCD);
             Assert.Matches(@"^\d{3}-\d{3}-\d{3}-\d{3}-\d{3}$", keyCD);
