@@ -132,11 +132,7 @@ namespace BrivaTor.Database
             {
                 int intRet = 0;
                 this.BeginTransaction(false);
-                this.Command = strSQL;
-                foreach (object value in values)
-                {
-                    this.AddParameter(value);
-                }
+                this.SetCommand(strSQL, values);
                 intRet = this.Execute();
 
                 this.Commit();
@@ -147,6 +143,18 @@ namespace BrivaTor.Database
             {
                 this.RollBack();
                 throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 设置命令及其参数值（SQL 中按顺序用 ?）
+        /// </summary>
+        private void SetCommand(string strSQL, object[] values)
+        {
+            this.Command = strSQL;
+            foreach (object value in values)
+            {
+                this.AddParameter(value);
             }
         }
 
@@ -304,11 +312,7 @@ namespace BrivaTor.Database
             {
                 DataSet ds = new DataSet();
                 this.BeginTransaction(false);
-                this.Command = sqlString;
-                foreach (object value in values)
-                {
-                    this.AddParameter(value);
-                }
+                this.SetCommand(sqlString, values);
                 this.Query(ds, "Result");
                 this.Commit();
                 return ds.Tables[0];

@@ -29,11 +29,9 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Access SQL → SQLite：TOP n → LIMIT n；#日期# 与日期形式的字符串 → ISO 文本；字符串之间的 + → ||。
-        /// positional：SQL 中有 '?' 参数。
         /// </summary>
-        internal static string Translate(string sql, out bool positional)
+        internal static string Translate(string sql)
         {
-            positional = false;
             string limit = string.Empty;
             sql = Regex.Replace(sql, @"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s+(\d+)\s", m =>
             {
@@ -74,7 +72,6 @@ namespace System.Data.OleDb
                 }
                 else
                 {
-                    positional |= c == '?';
                     sb.Append(c);
                 }
             }

@@ -39,16 +39,14 @@ namespace System.Data.OleDb
             }
         }
 
-        // '?' 按顺序对应参数；否则按名称（@名称）对应
+        // 参数按顺序对应 SQL 中的 '?'（同 Jet）
         internal SqliteCommand CreateSqliteCommand()
         {
-            bool positional;
-            string sql = AccessSql.Translate(CommandText, out positional);
+            string sql = AccessSql.Translate(CommandText);
             SqliteCommand cmd = new SqliteCommand(sql, Connection.Sqlite, Transaction == null ? null : Transaction.Sqlite);
             foreach (OleDbParameter p in parameters)
             {
-                string name = positional ? null : (p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName);
-                cmd.Parameters.Add(new SqliteParameter(name, AccessSql.ToSqliteValue(p.Value)));
+                cmd.Parameters.Add(new SqliteParameter(null, AccessSql.ToSqliteValue(p.Value)));
             }
             return cmd;
         }
@@ -80,11 +78,6 @@ namespace System.Data.OleDb
             OleDbParameter p = new OleDbParameter(parameterName, value);
             Add(p);
             return p;
-        }
-
-        public OleDbParameter Add(string parameterName, object value)
-        {
-            return AddWithValue(parameterName, value);
         }
     }
 
