@@ -214,8 +214,8 @@ namespace BrivaTor.Tests
         /// <summary>Mono 的文件对话框是托管窗体：填入文件名并按“打开”</summary>
         internal static Timer ChooseFile(OpenFileDialog dialog, string file)
         {
-            // 从文件所在的文件夹打开：Mono 的对话框默认打开桌面，没有 ~/Desktop 的机器上先弹出“目录不存在”
-            dialog.InitialDirectory = Path.GetDirectoryName(file);
+            // 从测试输出文件夹打开（一定存在、文件不多）：Mono 的对话框否则打开记下的上次文件夹或桌面，不存在时先弹出提示
+            dialog.InitialDirectory = Application.StartupPath;
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
