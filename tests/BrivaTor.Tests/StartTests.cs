@@ -329,13 +329,14 @@ namespace BrivaTor.Tests
         public void ExitUpdateSQL_RunsStatementsAndDeletesFile()
         {
             AddUser("K-1", "pw");
+            da.ExecuteUpdate("DELETE FROM 数据字典 WHERE RefName = '升级测试'");
             string file = Path.Combine(Application.StartupPath, "UpdateSQL.sql");
-            // 程序以系统默认编码读这个文件
-            File.WriteAllText(file, "UPDATE 业主挂牌用户 SET Tel = '555'\n/\nNOT A STATEMENT\n/\nUPDATE 业主挂牌用户 SET QQ = '777'\n/\n", System.Text.Encoding.Default);
+            // 程序以系统默认编码读这个文件：不带 BOM 的 UTF-8，要有 zh_CN.UTF-8 区域设置才读得出中文
+            File.WriteAllText(file, "INSERT INTO 数据字典 (RefName, ItemNo, ItemValue) VALUES ('升级测试', 1, '一号')\n/\nNOT A STATEMENT\n/\nINSERT INTO 数据字典 (RefName, ItemNo, ItemValue) VALUES ('升级测试', 2, '二号')\n/\n", new System.Text.UTF8Encoding(false));
             Call(Main(), "ExitUpdateSQL");
             Assert.False(File.Exists(file));
-            Assert.Equal("555", User()["Tel"]);
-            Assert.Equal("777", User()["QQ"]);
+            DataTable rows = da.GetData("SELECT ItemValue FROM 数据字典 WHERE RefName = '升级测试' ORDER BY ItemNo");
+            Assert.Equal(new[] { "一号", "二号" }, rows.Rows.Cast<DataRow>().Select(r => r["ItemValue"].ToString()));
         }
 
         [Fact]
