@@ -29,8 +29,22 @@ namespace BrivaTor.Forms
             this.StartPosition = FormStartPosition.CenterScreen;
             this.TopMost = true;
             this.Text = "请稍后";
+            // 调用者在检查不通过等提前返回时不关闭它：程序再等用户（消息循环空闲）时收起
+            Application.Idle += HideWhenIdle;
             this.Show();
             this.Refresh();
+        }
+
+        private void HideWhenIdle(object sender, System.EventArgs e)
+        {
+            Application.Idle -= HideWhenIdle;
+            this.Hide();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Application.Idle -= HideWhenIdle;
+            base.OnFormClosed(e);
         }
 
         /// <summary>

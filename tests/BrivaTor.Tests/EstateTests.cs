@@ -92,7 +92,7 @@ namespace BrivaTor.Tests
             }
         }
 
-        /// <summary>名称为空时不保存</summary>
+        /// <summary>名称为空时不保存，答复提示后不留下“请稍后”窗口</summary>
         [Fact]
         public void BlankNameIsRefused()
         {
@@ -108,6 +108,8 @@ namespace BrivaTor.Tests
                 Assert.False(f.Updateed);
                 Assert.Equal(new[] { "保存" }, closer.Captions);
                 Assert.Equal(before, da.GetData("SELECT EstateID FROM 楼盘字典").Rows.Count);
+                ModalCloser.WaitForUser();
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o is LoadingForm && o.Visible);
             }
         }
 

@@ -43,6 +43,18 @@ namespace BrivaTor.Tests
             }
         }
 
+        /// <summary>像程序等用户时那样跑一会儿模态消息循环，让 Application.Idle 发生（Mono 的 DoEvents 不引发它）</summary>
+        public static void WaitForUser()
+        {
+            using (Form wait = new Form { ShowInTaskbar = false })
+            using (Timer close = new Timer { Interval = 200 })
+            {
+                close.Tick += delegate { wait.Close(); };
+                close.Start();
+                wait.ShowDialog();
+            }
+        }
+
         /// <summary>窗体的私有控件字段</summary>
         public static T Field<T>(object form, string name)
         {
