@@ -243,6 +243,7 @@ namespace BrivaTor.Forms
                     strSQL = strSQL + "   FROM 区域表";
                     strSQL = strSQL + "  WHERE CityName = '" + CurrentSysInfo.CiteName + "'";
                     strSQL = strSQL + "  AND DistrictName = '" + this.GetCmbName(this.cmbDistrictName.Text.Trim()) + "'";
+                    strSQL = strSQL + "  AND FlagDeleted = 0";
                     strSQL = strSQL + "  ORDER BY AreaNo ASC";
                     this.cmbArea.Items.Clear();
                     this.cmbArea.Items.AddRange(this.da.GetComboData(strSQL, 2));

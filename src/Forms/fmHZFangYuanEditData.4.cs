@@ -91,12 +91,14 @@ namespace BrivaTor.Forms
                         return;
                     }
                 }
-                // This moves back one row, under the same 1-based index rule as the next button.
-                // Unlike the next button, it does not clear IsLoadImage or switch tabs.
+                // This moves back one row, under the same 1-based index rule as the next button,
+                // and like the next button it switches to the property tab and clears IsLoadImage.
+                tabControl1.SelectedTab = tabProperty;
                 CurrentIndex--;
                 RoomID = dgv.Rows[CurrentIndex - 1].Cells["RoomID"].Value.ToString().Trim();
                 PropertyID = dgv.Rows[CurrentIndex - 1].Cells["PropertyID"].Value.ToString().Trim();
                 ImageCount = dgv.Rows[CurrentIndex - 1].Cells["ImageCount"].Value.ToString().Trim();
+                IsLoadImage = false;
                 dgv.Rows[CurrentIndex - 1].Selected = true;
                 this.dgv.CurrentCell = this.dgv[0, CurrentIndex - 1];
                 this.SetBtnStates();
@@ -440,7 +442,7 @@ namespace BrivaTor.Forms
                 if (tabControl1.SelectedTab == tabImages1)
                 {
                     int iMaxCount = 6;
-                    // Photos are loaded once per room. The next-button path clears IsLoadImage, so
+                    // Photos are loaded once per room. The next and previous buttons clear IsLoadImage, so
                     // switching back to this tab after a room change queries again, while
                     // switching tabs inside the same room does not.
                     if (IsLoadImage)

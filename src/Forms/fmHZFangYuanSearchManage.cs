@@ -350,9 +350,6 @@ namespace BrivaTor.Forms {
 
                 dt = da.GetData(strSQL);
 
-                lblRecordCount.Text = "房源共：" + dt.Rows.Count + " 条";
-                lblRecordCount.ForeColor = System.Drawing.Color.Red;
-
                 dgvData.AutoGenerateColumns = false;
                 dgvData.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);
 
@@ -388,7 +385,9 @@ namespace BrivaTor.Forms {
                         dgvData.DataSource = dt.DefaultView;
                     }
                 }
-
+                // 条数按筛选后显示的行数
+                lblRecordCount.Text = "房源共：" + dt.DefaultView.Count + " 条";
+                lblRecordCount.ForeColor = System.Drawing.Color.Red;
 
                 if (dgvData.Rows.Count == 0) {
                     mCancelNet.Enabled = false;

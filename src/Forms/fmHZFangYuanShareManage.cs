@@ -372,9 +372,6 @@ namespace BrivaTor.Forms
                 strSQL = GetStrSQLZennoDor();
                 dt = da.GetData(strSQL);
 
-                lblRecordCount.Text = "在房联网上展示的房源共：" + dt.Rows.Count + " 条";
-                lblRecordCount.ForeColor = Color.Red;
-
                 dgvData.AutoGenerateColumns = false;
 
                
@@ -428,6 +425,9 @@ namespace BrivaTor.Forms
                         dgvData.DataSource = dt.DefaultView;
                     }
                 }
+                // 条数按筛选后显示的行数
+                lblRecordCount.Text = "在房联网上展示的房源共：" + dt.DefaultView.Count + " 条";
+                lblRecordCount.ForeColor = Color.Red;
                 if (dgvData.Rows.Count == 0)
                 {
                     mCancelNet.Enabled = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using BrivaTor.Database;
 using BrivaTor.Forms;
@@ -111,6 +112,33 @@ namespace BrivaTor.Tests
             Assert.Equal(new[] { "甲", "丙", "乙" }, new[] { dt.Rows[0]["AreaName"].ToString(), dt.Rows[1]["AreaName"].ToString(), dt.Rows[2]["AreaName"].ToString() });
             Assert.Equal(c, dt.Rows[1]["AreaID"].ToString());
             Assert.Equal(2, Convert.ToInt32(dt.Rows[1]["AreaNo"]));
+        }
+
+        [Fact]
+        public void DeletedAreaIsNoLongerOfferedForNewEstate()
+        {
+            AddArea("甲", 1);
+            string b = AddArea("乙", 2);
+            using (ModalCloser closer = new ModalCloser())
+            {
+                using (fmAreaForm form = OpenList())
+                {
+                    DataGridView grid = ModalCloser.Field<DataGridView>(form, "dgvData");
+                    grid.CurrentCell = grid[0, 1];
+                    grid.Rows[1].Selected = true;
+                    ModalCloser.Field<ToolStripButton>(form, "btnDelete").PerformClick();
+                    ModalCloser.Pump();
+                    Assert.Equal(new[] { "删除", "删除" }, closer.Captions);
+                    Assert.Equal(1, grid.Rows.Count);
+                }
+                Assert.Equal("1", da.GetData("SELECT FlagDeleted FROM 区域表 WHERE AreaID = '" + b + "'").Rows[0][0].ToString());
+                using (fmEstateEdit edit = new fmEstateEdit { OperateType = "新增", DistrictName = district })
+                {
+                    edit.Show();
+                    ComboBox area = ModalCloser.Field<ComboBox>(edit, "cmbArea");
+                    Assert.Equal(new[] { "甲" }, area.Items.Cast<object>().Select(o => edit.GetCmbName(o.ToString())));
+                }
+            }
         }
 
         [Fact]

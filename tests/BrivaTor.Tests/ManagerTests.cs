@@ -221,6 +221,7 @@ namespace BrivaTor.Tests
                 ModalCloser.Field<ComboBoxDataGridView>(form, "cmbDistrictName").ItemText = district;
                 ModalCloser.Field<RadioButton>(form, "rdoOneWeek").Checked = true;
                 Assert.Equal(new[] { week }, Search(form));
+                Assert.EndsWith("房源共：1 条", ModalCloser.Field<Label>(form, "lblRecordCount").Text);   // 条数是显示的行数
                 ModalCloser.Field<RadioButton>(form, "rdoHolfMonth").Checked = true;
                 Assert.Equal(new[] { week, mid }, Search(form));
                 ModalCloser.Field<RadioButton>(form, "rdoOneMonth").Checked = true;
@@ -272,6 +273,57 @@ namespace BrivaTor.Tests
                 Click(form, "btnDelete1");
                 Assert.Equal("1", Local("FlagDeleted", room));
             }
+        }
+
+        /// <summary>修改房间后看过图片页，再按“上一条”：图片页显示上一个房间的照片</summary>
+        [Fact]
+        public void PreviousRoom_PhotoTabShowsThatRoomsPhotos()
+        {
+            AddRoom(district, "测试花园", 900, "空房", 0, "", 0, false, false);
+            AddRoom(district, "测试花园", 900, "空房", 0, "", 0, false, false);
+            string photo = @"\Images\" + Guid.NewGuid().ToString("N") + ".jpg";
+            string file = Application.StartupPath + photo.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(60, 45)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            try
+            {
+                using (fmHZFangYuanSearchManage form = Open<fmHZFangYuanSearchManage>())
+                {
+                    ModalCloser.Field<ComboBoxDataGridView>(form, "cmbDistrictName").ItemText = district;
+                    string first = Search(form)[0];
+                    da.ExecuteSQL("INSERT INTO 业主挂牌室内图片 (ImageID, PropertyID, ImageTitle, ImagePath, ModDate, FlagDeleted) VALUES ('"
+                        + Guid.NewGuid() + "', '" + first + "', '客厅', '" + photo + "', now(), 0)");
+                    da.ExecuteSQL("UPDATE 业主挂牌单间表 SET ImageCount = 1 WHERE RoomID = '" + first + "'");
+                    string second = Search(form)[1];
+                    Select(form, second);
+                    // 如 修改房间（btnEdit1_Click）那样打开编辑画面
+                    DataGridViewRow row = Grid(form).SelectedRows[0];
+                    using (fmHZFangYuanEditData edit = new fmHZFangYuanEditData { OperateType = "修改", dgv = Grid(form), FY = false })
+                    {
+                        edit.PropertyID = row.Cells["PropertyID"].Value.ToString();
+                        edit.ImageCount = row.Cells["ImageCount"].Value.ToString();
+                        edit.RoomID = second;
+                        edit.Show();
+                        ModalCloser.Pump();
+                        TabControl tabs = ModalCloser.Field<TabControl>(edit, "tabControl1");
+                        TabPage images = ModalCloser.Field<TabPage>(edit, "tabImages1");
+                        tabs.SelectedTab = images;
+                        ModalCloser.Pump();
+                        ModalCloser.Field<Button>(edit, "btnPreview").PerformClick();
+                        ModalCloser.Pump();
+                        Assert.Equal(first, edit.RoomID);
+                        tabs.SelectedTab = images;
+                        ModalCloser.Pump();
+                        Assert.Equal(Application.StartupPath + photo, ModalCloser.Field<PictureBox>(edit, "pictureBox1").Tag);
+                    }
+                }
+            }
+            finally
+            {
+                da.ExecuteSQL("DELETE FROM 业主挂牌室内图片 WHERE ImagePath = '" + photo + "'");
+                System.IO.File.Delete(file);
+            }
+            Assert.Empty(captions);
         }
 
         [Fact]
