@@ -97,16 +97,19 @@ namespace BrivaTor.Tests
             foreach (Form main in mains) main.Dispose();
         }
 
-        // 一套房源与其中一个房间，返回 RoomID
+        // 一套房源与其中一个房间（给了 pid 时只加房间），返回 RoomID
         private string AddRoom(string districtName, string estate, int price, string occupy, int checkOutDays,
-            string tenant, int rentsDueDays, bool shared, bool netUpdated)
+            string tenant, int rentsDueDays, bool shared, bool netUpdated, string pid = null)
         {
-            string pid = Guid.NewGuid().ToString();
             string rid = Guid.NewGuid().ToString();
-            da.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, CityName, DistrictName, AreaName, EstateName, EstateID, PropertyType, Address, RoomNo,"
+            if (pid == null)
+            {
+                pid = Guid.NewGuid().ToString();
+                da.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, CityName, DistrictName, AreaName, EstateName, EstateID, PropertyType, Address, RoomNo,"
                 + " Floor, FloorAll, CountF, CountT, CountW, CountY, Square, UserID, ModPersonal, NetShared, NetUpdated, ModDate, FlagDeleted)"
                 + " VALUES ('" + pid + "', '上海', '" + districtName + "', '', '" + estate + "', '', '住宅', '12号', '0301',"
                 + " 3, 6, 3, 1, 1, 1, 90, '" + key + "', '测试房东', " + (shared ? 1 : 0) + ", " + (netUpdated ? 1 : 0) + ", now(), 0)");
+            }
             da.ExecuteSQL("INSERT INTO 业主挂牌单间表 (RoomID, PropertyID, PropertyNo, RoomName, RentType, PropertyOccupy, OccupyRemark, Remark,"
                 + " UserName1, RoomSquare, RentPrice, RentUnitPrice, ClickCount, ImageCount, NetShared, NetUpdated,"
                 + " CheckOutDate, CollectRentsEnd, ModDate, FlagDeleted)"
@@ -324,6 +327,53 @@ namespace BrivaTor.Tests
                 System.IO.File.Delete(file);
             }
             Assert.Empty(captions);
+        }
+
+        private string ServerFlag(string table, string column, string id)
+        {
+            return new NetDataAccess(key).GetData("SELECT FlagDeleted FROM " + table + " WHERE " + column + " = '" + id + "'").Rows[0][0].ToString();
+        }
+
+        /// <summary>付费后删除两个房间的房源中的一个房间，再删除整套房源：服务器与本地各标记删除了哪些行</summary>
+        [Fact]
+        public void DeleteRoomThenFlat_FlagsRowsOnServerAndLocally()
+        {
+            fx.Server.MarkPaid(key);
+            string r1 = AddRoom(district, "测试花园", 900, "空房", 0, "", 0, false, false);
+            string pid = Local("PropertyID", r1);
+            string r2 = AddRoom(district, "测试花园", 950, "空房", 0, "", 0, false, false, pid);
+            NetDataAccess net = new NetDataAccess(key);
+            net.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, UserID, FlagDeleted) VALUES ('" + pid + "', '" + key + "', '0')");
+            foreach (string r in new[] { r1, r2 })
+            {
+                net.ExecuteSQL("INSERT INTO 业主挂牌单间表 (RoomID, PropertyID, UserID, FlagDeleted) VALUES ('" + r + "', '" + pid + "', '" + key + "', '0')");
+                net.ExecuteSQL("INSERT INTO 业主挂牌室内图片 (ImageID, PropertyID, UserID, FlagDeleted) VALUES ('" + Guid.NewGuid() + "', '" + r + "', '" + key + "', '0')");
+                net.ExecuteSQL("INSERT INTO 业主挂牌留言板 (PropertyID, FlagDeleted) VALUES ('" + r + "', '0')");
+            }
+            net.ExecuteSQL("INSERT INTO 室内图片 (PropertyID, FlagDeleted) VALUES ('" + pid + "', '0')");
+            using (fmHZFangYuanSearchManage form = Open<fmHZFangYuanSearchManage>())
+            {
+                ModalCloser.Field<ComboBoxDataGridView>(form, "cmbDistrictName").ItemText = district;
+                Search(form);
+                Select(form, r1);
+                Click(form, "btnDelete1");
+                Assert.Equal(new[] { "删除", "删除" }, captions);
+                Assert.Equal(new[] { "1", "0" }, new[] { Server("FlagDeleted", r1), Server("FlagDeleted", r2) });
+                Assert.Equal("1", ServerFlag("业主挂牌室内图片", "PropertyID", r1));
+                Assert.Equal("1", ServerFlag("业主挂牌留言板", "PropertyID", r1));
+                Assert.Equal("0", ServerFlag("业主挂牌留言板", "PropertyID", r2));
+                Assert.Equal("0", ServerFlag("业主挂牌房源表", "PropertyID", pid));   // 还有房间：房源留着
+                Assert.Equal(new[] { "1", "0" }, new[] { Local("FlagDeleted", r1), Local("FlagDeleted", r2) });
+                Assert.Equal(new[] { r2 }, Search(form));
+
+                Select(form, r2);
+                Click(form, "btnDelete");
+                Assert.Equal(4, captions.Count);
+                Assert.Equal(new[] { "1", "1" }, new[] { ServerFlag("业主挂牌房源表", "PropertyID", pid), Server("FlagDeleted", r2) });
+                Assert.Equal("1", ServerFlag("室内图片", "PropertyID", pid));
+                Assert.Equal("1", da.GetData("SELECT FlagDeleted FROM 业主挂牌房源表 WHERE PropertyID = '" + pid + "'").Rows[0][0].ToString());
+                Assert.Empty(Search(form));
+            }
         }
 
         [Fact]
