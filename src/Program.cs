@@ -67,7 +67,12 @@ namespace BrivaTor
                     ChangeOldVersion();
                     //检测版本是否*ZennoDorSoftLoader项目名需重新处理
                     if (!CheckVersion())
-                        Application.Run(new fmMainForm());
+                    {
+                        fmMainForm main = new fmMainForm();
+                        // 程序退出时收起托盘图标（也收起气球提示）
+                        Application.ApplicationExit += main.AppExit;
+                        Application.Run(main);
+                    }
                 }
             }
             catch (Exception e)

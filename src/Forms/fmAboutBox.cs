@@ -612,7 +612,8 @@ namespace BrivaTor.Forms
                     {
                         MessageBox.Show("注册成功,请重新运行房联个人出租管理系统!", "注册", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         fmMainForm.osShutDown = true;
-                        Application.Exit();
+                        // 在对话框的模态循环里 Application.Exit 结束不了程序的消息循环（Mono）：关闭对话框，由打开它的主窗体退出
+                        this.Close();
                     }
                     else
                     {
@@ -643,11 +644,13 @@ namespace BrivaTor.Forms
         private void fmAboutBox_Shown(object sender, EventArgs e)
         {
             // Set by IsBackupRestore once the restore tool has started. The program exits so the
-            // tool can work on the database.
+            // tool can work on the database: the dialog closes, and fmMainForm_Load, whose
+            // CheckLicense opened it, then exits (Application.Exit inside this modal loop would
+            // dispose the main form while it is still loading).
             if (osShutDown)
             {
                 fmMainForm.osShutDown = true;
-                this.Hide(); this.Close(); Application.Exit(); return;
+                this.Hide(); this.Close(); return;
             }
 
             // Flag is set when a stored key is present but does not decode. That key is then

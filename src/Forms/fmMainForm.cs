@@ -766,6 +766,7 @@ namespace BrivaTor.Forms
         {
             fmDBBackup frm = new fmDBBackup();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void mDBRestore_Click(object sender, EventArgs e)
@@ -825,12 +826,14 @@ namespace BrivaTor.Forms
         {
             fmAboutBox frm = new fmAboutBox();
             frm.ShowDialog();
+            if (osShutDown) Application.Exit();
         }
 
         private void mAbout_Click(object sender, EventArgs e)
         {
             fmAboutBox frm = new fmAboutBox();
             frm.ShowDialog();
+            if (osShutDown) Application.Exit();
         }
 
         private void mAutoUpdate_Click(object sender, EventArgs e)
@@ -865,7 +868,6 @@ namespace BrivaTor.Forms
                 {
                 }
                 Application.Exit();
-                Application.DoEvents();
                 System.Diagnostics.Process.Start(Application.StartupPath + "\\ZennoDorSoftLoader.exe");
             }
             catch (System.Exception ex)
@@ -987,7 +989,7 @@ namespace BrivaTor.Forms
                         notifyIcon.BalloonTipTitle = "版本在线升级";
                         notifyIcon.BalloonTipText = "系统有新版本需要升级,请选择主菜单[帮助]-[在线升级]进行升级。";
                         notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
-                        notifyIcon.ShowBalloonTip(30000);
+                        this.BeginInvoke(new Action(() => notifyIcon.ShowBalloonTip(30000)));   // 气球提示在界面线程上显示
                     }
                     else
                     {

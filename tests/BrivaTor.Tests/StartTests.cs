@@ -223,6 +223,48 @@ namespace BrivaTor.Tests
             Assert.Equal("上海", row["CityName"]);
         }
 
+        /// <summary>帮助 > 关于 > 注册（换了姓名）：注册成功后程序的消息循环结束，程序退出</summary>
+        [Fact]
+        public void AboutRegistration_EndsProgramMessageLoop()
+        {
+            TrialCode code = new TrialCode();
+            AddUser(code.For(code.Machine, DateTime.Now.AddDays(40)), "pw");
+            List<string> messages = null;
+            Exception failure = null;
+            Thread ui_thread = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+                try
+                {
+                    using (Ui ui = new Ui().On("fmAboutBox", f =>
+                    {
+                        Ui.Set(f, "txtUserName", "赵先生");
+                        Ui.Click(f, "btnReg");
+                    }))
+                    using (System.Windows.Forms.Timer open = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        QuietMainForm main = new QuietMainForm();
+                        open.Tick += delegate
+                        {
+                            open.Stop();
+                            typeof(fmMainForm).GetMethod("mAbout_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                        };
+                        open.Start();
+                        Application.Run(main);
+                        messages = ui.Messages;
+                    }
+                }
+                catch (Exception ex) { failure = ex; }
+            });
+            ui_thread.IsBackground = true;   // 消息循环不结束时不拖住测试进程
+            ui_thread.SetApartmentState(ApartmentState.STA);
+            ui_thread.Start();
+            Assert.True(ui_thread.Join(30000), "注册成功后程序的消息循环没有结束");
+            if (failure != null) throw failure;
+            Assert.Contains(messages, m => m.Contains("注册成功"));
+            Assert.Equal("赵先生", User()["UserName"]);
+        }
+
         [Fact]
         public void CheckLicense_TrialForThisMachinePasses_OtherMachineRefused()
         {
