@@ -175,45 +175,56 @@ namespace BrivaTor.Tests
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
         }
 
+        /// <summary>
+        /// 程序的消息循环在自己的 STA 线程里跑：它结束时的 Application.Exit 不影响后面测试的窗体。
+        /// 线程在 timeout 内没有结束时返回 false（后台线程，不拖住测试进程）；线程里的失败在这里抛出。
+        /// </summary>
+        private static bool RunOnOwnUiThread(Action body, int timeout)
+        {
+            Exception failure = null;
+            Thread ui_thread = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+                try { body(); }
+                catch (Exception ex) { failure = ex; }
+            });
+            ui_thread.IsBackground = true;
+            ui_thread.SetApartmentState(ApartmentState.STA);
+            ui_thread.Start();
+            if (!ui_thread.Join(timeout))
+                return false;
+            if (failure != null) throw failure;
+            return true;
+        }
+
         [Fact]
         public void Start_EmptyUserTable_RegistrationDialogAndNoMainWindow()
         {
             string keyCD = null, regKey = null;
             bool mainShown = false;
-            // 程序的消息循环在自己的线程里跑：它结束时的 Application.Exit 不影响后面测试的窗体
-            Exception failure = null;
-            Thread ui_thread = new Thread(() =>
+            RunOnOwnUiThread(() =>
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
-                try
+                using (Ui ui = new Ui().On("fmAboutBox", f =>
                 {
-                    using (Ui ui = new Ui().On("fmAboutBox", f =>
-                    {
-                        keyCD = f.Controls.Find("txtKeyCD", true)[0].Text;
-                        regKey = f.Controls.Find("txtRegKey", true)[0].Text;
-                        Ui.Set(f, "txtUserName", "王先生");
-                        Ui.Get<ComboBox>(f, "cmbCity").SelectedIndex = 1;
-                        Ui.Click(f, "btnReg");
-                    }))
-                    {
-                        fmMainForm main = Main();
-                        main.Shown += delegate { mainShown = true; };
-                        // Mono：主窗体在自己的 Load 中被 Application.Exit 关闭后，Run 再显示它时抛出 ObjectDisposedException
-                        try { Application.Run(main); }
-                        catch (ObjectDisposedException) { }
-                        // 那时 Application.Exit 的退出消息还没被取走：让一个空的模态循环取走它，免得它结束后面测试的对话框
-                        ui.On("Form", f => f.Close());
-                        using (Form drain = new Form())
-                            drain.ShowDialog();
-                        Assert.Contains("fmAboutBox", ui.FormsSeen);
-                    }
+                    keyCD = f.Controls.Find("txtKeyCD", true)[0].Text;
+                    regKey = f.Controls.Find("txtRegKey", true)[0].Text;
+                    Ui.Set(f, "txtUserName", "王先生");
+                    Ui.Get<ComboBox>(f, "cmbCity").SelectedIndex = 1;
+                    Ui.Click(f, "btnReg");
+                }))
+                {
+                    fmMainForm main = Main();
+                    main.Shown += delegate { mainShown = true; };
+                    // Mono：主窗体在自己的 Load 中被 Application.Exit 关闭后，Run 再显示它时抛出 ObjectDisposedException
+                    try { Application.Run(main); }
+                    catch (ObjectDisposedException) { }
+                    // 那时 Application.Exit 的退出消息还没被取走：让一个空的模态循环取走它，免得它结束后面测试的对话框
+                    ui.On("Form", f => f.Close());
+                    using (Form drain = new Form())
+                        drain.ShowDialog();
+                    Assert.Contains("fmAboutBox", ui.FormsSeen);
                 }
-                catch (Exception ex) { failure = ex; }
-            });
-            ui_thread.SetApartmentState(ApartmentState.STA);
-            ui_thread.Start();
-            ui_thread.Join();
-            if (failure != null) throw failure;
+            }, Timeout.Infinite);
             Assert.False(mainShown);
             Assert.Equal(new TrialCode().Machine, keyCD);
             Assert.Matches(@"^\d{3}-\d{3}-\d{3}-\d{3}-\d{3}$", keyCD);
@@ -230,37 +241,26 @@ namespace BrivaTor.Tests
             TrialCode code = new TrialCode();
             AddUser(code.For(code.Machine, DateTime.Now.AddDays(40)), "pw");
             List<string> messages = null;
-            Exception failure = null;
-            Thread ui_thread = new Thread(() =>
+            Assert.True(RunOnOwnUiThread(() =>
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
-                try
+                using (Ui ui = new Ui().On("fmAboutBox", f =>
                 {
-                    using (Ui ui = new Ui().On("fmAboutBox", f =>
+                    Ui.Set(f, "txtUserName", "赵先生");
+                    Ui.Click(f, "btnReg");
+                }))
+                using (System.Windows.Forms.Timer open = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    QuietMainForm main = new QuietMainForm();
+                    open.Tick += delegate
                     {
-                        Ui.Set(f, "txtUserName", "赵先生");
-                        Ui.Click(f, "btnReg");
-                    }))
-                    using (System.Windows.Forms.Timer open = new System.Windows.Forms.Timer { Interval = 100 })
-                    {
-                        QuietMainForm main = new QuietMainForm();
-                        open.Tick += delegate
-                        {
-                            open.Stop();
-                            typeof(fmMainForm).GetMethod("mAbout_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
-                        };
-                        open.Start();
-                        Application.Run(main);
-                        messages = ui.Messages;
-                    }
+                        open.Stop();
+                        typeof(fmMainForm).GetMethod("mAbout_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
+                    };
+                    open.Start();
+                    Application.Run(main);
+                    messages = ui.Messages;
                 }
-                catch (Exception ex) { failure = ex; }
-            });
-            ui_thread.IsBackground = true;   // 消息循环不结束时不拖住测试进程
-            ui_thread.SetApartmentState(ApartmentState.STA);
-            ui_thread.Start();
-            Assert.True(ui_thread.Join(30000), "注册成功后程序的消息循环没有结束");
-            if (failure != null) throw failure;
+            }, 30000), "注册成功后程序的消息循环没有结束");
             Assert.Contains(messages, m => m.Contains("注册成功"));
             Assert.Equal("赵先生", User()["UserName"]);
         }
