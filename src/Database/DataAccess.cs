@@ -169,14 +169,15 @@ namespace BrivaTor.Database
         {
             try
             {
-                RegistryKey softWareKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\BrivaTor", false);
-
-                if (softWareKey == null)
+                using (RegistryKey softWareKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\BrivaTor", false))
                 {
-                    return string.Empty;
-                }
+                    if (softWareKey == null)
+                    {
+                        return string.Empty;
+                    }
 
-                return "" + (string)softWareKey.GetValue(key);
+                    return "" + (string)softWareKey.GetValue(key);
+                }
             }
             catch (System.Exception)
             {
@@ -364,13 +365,13 @@ namespace BrivaTor.Database
                 DataTable dtResult = ds.Tables[0];
 
                 // Returns true when the first cell of the first row is non-zero, so it suits COUNT
-                // queries; a non-numeric or out-of-range first cell throws in Convert.ToInt16.
+                // queries; a non-numeric or out-of-range first cell throws in Convert.ToInt32.
                 if (dtResult.Rows.Count == 0)
                 {
                     return false;
                 }
 
-                if (Convert.ToInt16(dtResult.Rows[0][0].ToString()) == 0)
+                if (Convert.ToInt32(dtResult.Rows[0][0].ToString()) == 0)
                 {
                     return false;
                 }
@@ -423,16 +424,17 @@ namespace BrivaTor.Database
                     }
                 }
 
-                // The old file is deleted first, so if the copy then fails, neither picture
-                // remains.
+                // The new file is copied first and the old one deleted only afterwards, so a
+                // failed copy leaves the old picture, and a source that is the old file itself
+                // is still there to copy.
                 if (type == "U")  //替换
                 {
-                    if (File.Exists(Application.StartupPath + oldFilePath))
+                    File.Copy(mdFilePath, Application.StartupPath + newFilePath, true);
+
+                    if (File.Exists(Application.StartupPath + oldFilePath) && oldFilePath != newFilePath)
                     {
                         File.Delete(Application.StartupPath + oldFilePath);
                     }
-
-                    File.Copy(mdFilePath, Application.StartupPath + newFilePath, true);
                 }
 
                 return errCode;

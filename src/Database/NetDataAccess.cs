@@ -605,7 +605,7 @@ namespace BrivaTor.Database
             {
                 string sql = string.Empty;
 
-                sql = "select now()";
+                sql = "select getdate()";
                 DataSet ds = new DataSet();
                 Query(sql, ref ds);
 
@@ -883,12 +883,13 @@ namespace BrivaTor.Database
                 if (oleDbCommand == null)
                 {
                     oleDbCommand = new System.Data.OleDb.OleDbCommand();
-                    oleDbCommand.Connection = oleDbConnection;
+                }
+                // 每次都设当前的连接与事务（重新 Open 后不再用已关闭的连接）
+                oleDbCommand.Connection = oleDbConnection;
 
-                    if (oleDbTransaction != null)
-                    {
-                        oleDbCommand.Transaction = oleDbTransaction;
-                    }
+                if (oleDbTransaction != null)
+                {
+                    oleDbCommand.Transaction = oleDbTransaction;
                 }
 
                 oleDbCommand.Parameters.Clear();

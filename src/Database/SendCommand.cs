@@ -37,8 +37,9 @@ namespace BrivaTor.Database //房联网通用类库
 				CurrentIP = this.ServerIP;
 				IPHostEntry ipHostEntry = IPAddress.TryParse(CurrentIP, out IPAddress ipAddress) ? new IPHostEntry { AddressList = new[] { ipAddress } } : Dns.GetHostEntry(CurrentIP);//已是地址时不解析
 
-				if (ipHostEntry.AddressList.Length > 0)
-					CurrentIP = ipHostEntry.AddressList.GetValue(ipHostEntry.AddressList.Length - 1).ToString();
+				IPAddress lastIPv4 = Array.FindLast(ipHostEntry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);//IPv4 的套接字只用 IPv4 地址
+				if (lastIPv4 != null)
+					CurrentIP = lastIPv4.ToString();
 						
 				m_RemoteEP = new IPEndPoint(IPAddress.Parse(CurrentIP), ServerPort);//依据远程IP和Port得到EndPoint
 				if(m_ClientSocket==null || !m_ClientSocket.Connected)
@@ -65,6 +66,8 @@ namespace BrivaTor.Database //房联网通用类库
 					m_RemoteEP = new IPEndPoint(IPAddress.Parse(CurrentIP), ServerPort);//依据远程IP和Port得到EndPoint
 					if(m_ClientSocket==null || !m_ClientSocket.Connected)
 					{
+						if (m_ClientSocket != null)
+							m_ClientSocket.Close();//关闭第一次连接失败的socket
 						//SocketType.Stream＝(Socket 支持可靠、双向、基于连接的字节流，而且支持带外数据传送机制),
 
 						//AddressFamily.InterNetwork＝(Internet 版本 4 协议),
@@ -98,15 +101,19 @@ namespace BrivaTor.Database //房联网通用类库
 				
 				data = null;
 				string data1;
+				int strLen;
+				//一次接收的字节数可能是奇数：Decoder 把跨块的半个字符留到下一块
+				Decoder decoder = Encoding.Unicode.GetDecoder();
+				char[] receiveChars = new char[0x1000];
 				//如果不是以"\0"结尾，说明数据包太大还没接收完，要继续接收，直道读到"\0"为止
 				do
 				{
 					receiveData = new Byte[0x1000];//4096=0x1000(十六进制数)
-					int strLen = m_ClientSocket.Receive(receiveData);
-					data1 = Encoding.Unicode.GetString(receiveData, 0, strLen);
+					strLen = m_ClientSocket.Receive(receiveData);
+					data1 = new string(receiveChars, 0, decoder.GetChars(receiveData, 0, strLen, receiveChars, 0));
 					data += data1;
 				}
-				while(!data.EndsWith("\0") && data1 != string.Empty);
+				while(!data.EndsWith("\0") && strLen != 0);
 							
 				//关闭一个Socket连接
 				m_ClientSocket.Shutdown(SocketShutdown.Both);

@@ -6,7 +6,7 @@ namespace BrivaTor.Database
 {
     /// <summary>
     /// Holds one connection, one transaction and one reused command; call Open before setting
-    /// Command, because the command binds the connection that exists when it is first created.
+    /// Command, because the command binds the connection that exists when Command is set.
     /// </summary>
     public class SqlFactory : IFactory, IDisposable
     {
@@ -59,13 +59,17 @@ namespace BrivaTor.Database
                 // Only one transaction is kept; a second call while one is open does nothing.
                 if (sqlTransaction == null)
                 {
-                    // A command created before this call is not enlisted, because CreateCommand
-                    // sets Transaction only when it first builds the command.
+                    // A command created before this call is enlisted here as well.
                     sqlTransaction = sqlConnection.BeginTransaction(IsolationLevel.Serializable);
+                    if (sqlCommand != null)
+                    {
+                        sqlCommand.Transaction = sqlTransaction;
+                    }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                throw ex;
             }
         }
 
@@ -97,8 +101,9 @@ namespace BrivaTor.Database
                     sqlTransaction = null;
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                throw ex;
             }
         }
 
@@ -163,17 +168,14 @@ namespace BrivaTor.Database
         {
             try
             {
-                // The command is created once, so its Connection and Transaction are fixed at that
-                // first call.
+                // The command is created once; its Connection and Transaction are set again on
+                // every call, so it follows a reopened connection and a new transaction.
                 if (sqlCommand == null)
                 {
                     sqlCommand = new SqlCommand();
-                    sqlCommand.Connection = sqlConnection;
-                    if (sqlTransaction != null)
-                    {
-                        sqlCommand.Transaction = sqlTransaction;
-                    }
                 }
+                sqlCommand.Connection = sqlConnection;
+                sqlCommand.Transaction = sqlTransaction;
                 sqlCommand.Parameters.Clear();
             }
             catch (SqlException ex)

@@ -133,5 +133,39 @@ namespace BrivaTor.Tests
 
             Assert.Equal(3L, da.GetData("SELECT MAX(ItemNo) + 1 FROM 数据字典").Rows[0][0]);
         }
+
+        [Fact]
+        public void ImageUploadReplacesFromTheStoredFileItself()
+        {
+            string oldPath = "\\Images\\DataAccessTest-old.jpg", newPath = "\\Images\\DataAccessTest-new.jpg";
+            Directory.CreateDirectory(Application.StartupPath + "/Images");
+            File.WriteAllBytes(Application.StartupPath + oldPath, new byte[] { 1, 2, 3 });
+            try
+            {
+                da.ImageUpload("U", oldPath, newPath, Application.StartupPath + oldPath);
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Application.StartupPath + newPath));
+                Assert.False(File.Exists(Application.StartupPath + oldPath));
+            }
+            finally
+            {
+                File.Delete(Application.StartupPath + oldPath);
+                File.Delete(Application.StartupPath + newPath);
+            }
+        }
+
+        [Fact]
+        public void OleFactoryRunsCommandsAgainAfterReopening()
+        {
+            OleFactory factory = new OleFactory();
+            factory.ConnectString = da.ConnectString;
+            factory.Open();
+            factory.Command = "UPDATE 业主挂牌单间表 SET ImageCount = 2 WHERE RoomID = 'R1'";
+            factory.Execute();
+            factory.Close();
+            factory.Open();
+            factory.Command = "UPDATE 业主挂牌单间表 SET ImageCount = 2 WHERE RoomID = 'R1'";
+            Assert.Equal(1, factory.Execute());
+            factory.Close();
+        }
     }
 }

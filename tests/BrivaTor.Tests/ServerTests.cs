@@ -112,4 +112,32 @@ namespace BrivaTor.Tests
             Assert.Equal("1.2:3.4:1", new NetDataAccess("").GetUpdateVersion());
         }
     }
+
+    public class SendCommandTests
+    {
+        [Fact]
+        public void ReplyArrivingInOddSizedPieces_IsDecodedWhole()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 25902);
+            listener.Start();
+            try
+            {
+                System.Threading.Tasks.Task server = System.Threading.Tasks.Task.Run(() =>
+                {
+                    using (System.Net.Sockets.Socket client = listener.AcceptSocket())
+                    {
+                        client.Receive(new byte[0x1000]);
+                        byte[] reply = System.Text.Encoding.Unicode.GetBytes("中文版本:1\0");
+                        client.Send(reply, 0, 3, System.Net.Sockets.SocketFlags.None);
+                        System.Threading.Thread.Sleep(300);
+                        client.Send(reply, 3, reply.Length - 3, System.Net.Sockets.SocketFlags.None);
+                        System.Threading.Thread.Sleep(300);
+                    }
+                });
+                Assert.Equal("中文版本:1", new NetDataAccess("").GetUpdateVersion());
+                server.Wait();
+            }
+            finally { listener.Stop(); }
+        }
+    }
 }
