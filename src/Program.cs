@@ -10,6 +10,7 @@ using System.Text.RegularExpressions;
 using System.IO;
 using BrivaTor.Database;
 using System.Xml;
+using System.Globalization;
 
 
 namespace BrivaTor
@@ -116,7 +117,11 @@ namespace BrivaTor
                             foreach (Process myProcess in myProcesses)
                             {
                                 if (myProcess.ProcessName == "房联旺旺")
-                                    myProcess.Kill();
+                                {
+                                    //一个结束不了（已退出或无权限）也接着结束其余的
+                                    try { myProcess.Kill(); }
+                                    catch (Exception) { }
+                                }
                             }
                         }
                         catch (Exception ee) { }
@@ -166,7 +171,8 @@ namespace BrivaTor
                 // A config with more modules than the server sends throws IndexOutOfRange, which
                 // CheckVersion treats as no update. Example: current "1.2" with server "1.3"
                 // returns true.
-                if (Convert.ToDouble(_current) < Convert.ToDouble(serverVersion[moduleLength]))
+                // 版本号按 "1.2" 的写法读，不随区域设置的小数点
+                if (Convert.ToDouble(_current, CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[moduleLength], CultureInfo.InvariantCulture))
                     return true;
             }
             return false;
@@ -243,7 +249,7 @@ namespace BrivaTor
                     {
                         //保证要打开的进程同已经存在的进程来自同一文件路径
                         if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
-                          current.MainModule.FileName.Replace(".vshost", ""))
+                          process.MainModule.FileName.Replace(".vshost", ""))
                         {
                             string processname = GetProcessUser(process.Id.ToString());
                             if (processname == Environment.UserName)

@@ -913,6 +913,7 @@ namespace BrivaTor.Forms
         /// </summary>
         public void ChangeImage(string frompath, string topath, int mwidth, int mheight, string strText)
         {
+            System.Drawing.Image img = null;
             try
             {
                 // GDI+ 直接用路径读写文件，Windows 以外不认 '\'（MONO_IOMAP 只管托管的文件操作）
@@ -923,7 +924,7 @@ namespace BrivaTor.Forms
                     topath += "_bak";
                 }
 
-                System.Drawing.Image img = System.Drawing.Image.FromFile(frompath);
+                img = System.Drawing.Image.FromFile(frompath);
                 if (img.Height <= mheight && img.Width <= mwidth)//如果小于指定大小，直接图片复制后 
                 {
                     if (img.Height > 100 && img.Width > 200 && mheight > 100 && mwidth > 200)
@@ -956,6 +957,8 @@ namespace BrivaTor.Forms
                     {
                         newHeight = mheight;
                         newWidth = img.Width * newHeight / img.Height;
+                        gh.Dispose();
+                        bmpResult.Dispose();
                         bmpResult = new System.Drawing.Bitmap(newWidth, newHeight);
                         gh = System.Drawing.Graphics.FromImage(bmpResult);
                         gh.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -991,6 +994,8 @@ namespace BrivaTor.Forms
                     System.Drawing.Font f = new System.Drawing.Font("宋体", 12);
                     System.Drawing.Brush b = new System.Drawing.SolidBrush(Color.DarkOrange);
                     graphics.DrawString(imgText, f, b, 15, 15);
+                    f.Dispose();
+                    b.Dispose();
                     graphics.Dispose();
                     image.Save(topath.Replace("_bak", ""));
                     image.Dispose();
@@ -1000,6 +1005,12 @@ namespace BrivaTor.Forms
             catch (System.Exception e)
             {
                 throw e;
+            }
+            finally
+            {
+                //直接复制或出错时也释放原图
+                if (img != null)
+                    img.Dispose();
             }
         }
     }

@@ -25,16 +25,17 @@ namespace BrivaTor.Utils
 				{
 					DataSet ds = new DataSet();
 				
-					//文件流
-					FileStream fs = new FileStream(filePathName,FileMode.Open);
+					//文件流（读取出错时也关闭）
+					using (FileStream fs = new FileStream(filePathName,FileMode.Open))
+					{
+						//文本读取流
+						XmlTextReader xtr = new XmlTextReader(fs);
+						xtr.XmlResolver = null;
 				
-					//文本读取流
-					XmlTextReader xtr = new XmlTextReader(fs);
-					xtr.XmlResolver = null;
+						ds.ReadXml(xtr,XmlReadMode.ReadSchema);
 				
-					ds.ReadXml(xtr,XmlReadMode.ReadSchema);
-				
-					xtr.Close();
+						xtr.Close();
+					}
 
 					return ds;
 				}
@@ -97,7 +98,8 @@ namespace BrivaTor.Utils
 			try
 			{
 				stream = new MemoryStream();//读入流
-				writer = new XmlTextWriter(stream, Encoding.Unicode);
+				//不写字节顺序标记，返回的字符串直接以 XML 开头
+				writer = new XmlTextWriter(stream, new UnicodeEncoding(false, false));
 				xmlDS.WriteXml(writer, XmlWriteMode.WriteSchema);
 				int count = (int)stream.Length;
 				byte[] arr = new byte[count];
