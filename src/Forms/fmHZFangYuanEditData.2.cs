@@ -541,13 +541,12 @@ namespace BrivaTor.Forms
 			}
 			// New sequence numbers never start below 1000: an empty table or a maximum under 999
 			// is raised to 999 and then incremented to 1000.
-			if(Convert.ToInt16(PropertyNo) < 999)
+			if(Convert.ToInt32(PropertyNo) < 999)
 			{
 				PropertyNo = "999";
 			}
-			// Convert.ToInt16 throws OverflowException once the digits exceed 32767, so numbers
-			// past that value cannot be generated here.
-			PropertyNo = (Convert.ToInt16(PropertyNo) + 1).ToString();
+			// Convert.ToInt32 holds every six-digit number, so the sequence runs past 32767.
+			PropertyNo = (Convert.ToInt32(PropertyNo) + 1).ToString();
 			// Left-pads to exactly six digits, so 1000 becomes "001000". The number is cut to its
 			// last six digits, and longer values lose their leading digits.
 			PropertyNo = "00000" + PropertyNo;

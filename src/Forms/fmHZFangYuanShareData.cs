@@ -725,9 +725,9 @@ namespace BrivaTor.Forms
             CurrNo = ID;
             if (CurrNo == string.Empty)
                 CurrNo = "1";
-            if (Convert.ToInt16(CurrNo) < 999)
+            if (Convert.ToInt32(CurrNo) < 999)
                 CurrNo = "999";
-            CurrNo = (Convert.ToInt16(CurrNo) + 1).ToString();
+            CurrNo = (Convert.ToInt32(CurrNo) + 1).ToString();
 
             CurrNo = "00000" + CurrNo;
             CurrNo = CurrNo.Substring(CurrNo.Length - 6);

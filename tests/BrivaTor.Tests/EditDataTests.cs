@@ -121,6 +121,16 @@ namespace BrivaTor.Tests
             Assert.Equal("李四", rooms.Rows[0]["UserName1"].ToString());
         }
 
+        /// <summary>编号已过 32767 时新增的房间接着编号</summary>
+        [Fact]
+        public void PropertyNoPast32767Continues()
+        {
+            string[] ids = AddListing("7号");
+            da.ExecuteSQL("UPDATE 业主挂牌单间表 SET PropertyNo = 'WXS040000' WHERE RoomID = '" + ids[1] + "'");
+            ids = AddListing("17号");
+            Assert.Equal("WXS040001", da.GetData("SELECT PropertyNo FROM 业主挂牌单间表 WHERE RoomID = '" + ids[1] + "'").Rows[0][0].ToString());
+        }
+
         [Fact]
         public void BlankRequiredFieldIsRefused()
         {
