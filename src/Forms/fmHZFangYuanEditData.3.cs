@@ -180,6 +180,8 @@ namespace BrivaTor.Forms
                             sSQLNet += "       ModDate = getdate() ,";
                             sSQLNet += "       FlagDeleted = 1";
                             sSQLNet += " WHERE PropertyID = '" + this.PropertyID + "'";
+                            //房源下还有别的发布的房间时，房源不删除
+                            sSQLNet += "   AND NOT EXISTS (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + this.PropertyID + "' AND RoomID <> '" + this.RoomID + "' AND FlagDeleted = 0)";
                             sSQLNet += "\0UPDATE 业主挂牌单间表 SET";
                             sSQLNet += "       ModPersonal = '" + CurrentUserInfo.UserName + "' ,";
                             sSQLNet += "       ModDate = getdate() ,";

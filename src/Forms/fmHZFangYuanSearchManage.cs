@@ -1338,6 +1338,8 @@ namespace BrivaTor.Forms {
                 strSqlPropertyNet += "       ModDate = getdate() ,";
                 strSqlPropertyNet += "       FlagDeleted = 1";
                 strSqlPropertyNet = strSqlPropertyNet + " WHERE PropertyID = '" + SqlLiteral(PropertyID) + "'";
+                //房源下还有别的发布的房间时，房源不删除
+                strSqlPropertyNet += "   AND NOT EXISTS (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + SqlLiteral(PropertyID) + "' AND RoomID <> '" + SqlLiteral(RoomID) + "' AND FlagDeleted = 0)";
 
                 string strSqlNet = "UPDATE 业主挂牌单间表 SET";
                 strSqlNet = strSqlNet + "       ModPersonal = '" + SqlLiteral(CurrentUserInfo.UserName) + "' ,";

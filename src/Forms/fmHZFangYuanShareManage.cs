@@ -1980,6 +1980,8 @@ namespace BrivaTor.Forms
                 strSQL += "       ModDate = getdate() ,";
                 strSQL += "       FlagDeleted = 1";
                 strSQL += " WHERE PropertyID = '" + PropertyID + "'";
+                //房源下还有别的发布的房间时，房源不删除
+                strSQL += "   AND NOT EXISTS (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + PropertyID + "' AND RoomID <> '" + RoomID + "' AND FlagDeleted = 0)";
                 strSQL += "\0UPDATE 业主挂牌单间表 SET";
                 strSQL += "       ModPersonal = '" + CurrentUserInfo.UserName + "' ,";
                 strSQL += "       ModDate = getdate() ,";

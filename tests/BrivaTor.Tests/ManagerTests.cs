@@ -258,6 +258,33 @@ namespace BrivaTor.Tests
             Assert.Equal(new[] { "保存", "取消展示", "取消展示" }, captions);
         }
 
+        /// <summary>两个房间都发布的房源，在两个画面里各取消一个房间的展示：另一个房间还发布时房源留在服务器上</summary>
+        [Fact]
+        public void WithdrawOneOfTwoSharedRooms_KeepsFlatOnServer()
+        {
+            fx.Server.MarkPaid(key);
+            NetDataAccess net = new NetDataAccess(key);
+            foreach (Form form in new Form[] { Open<fmHZFangYuanShareManage>(), Open<fmHZFangYuanSearchManage>() })
+            {
+                string r1 = AddRoom(district, "测试花园", 900, "空房", 0, "", 0, true, false);
+                string pid = Local("PropertyID", r1);
+                string r2 = AddRoom(district, "测试花园", 950, "空房", 0, "", 0, true, false, pid);
+                net.ExecuteSQL("INSERT INTO 业主挂牌房源表 (PropertyID, UserID, FlagDeleted) VALUES ('" + pid + "', '" + key + "', '0')");
+                foreach (string r in new[] { r1, r2 })
+                    net.ExecuteSQL("INSERT INTO 业主挂牌单间表 (RoomID, PropertyID, UserID, FlagDeleted) VALUES ('" + r + "', '" + pid + "', '" + key + "', '0')");
+                ModalCloser.Field<ComboBoxDataGridView>(form, "cmbDistrictName").ItemText = district;
+                Search(form);
+                Select(form, r1);
+                Click(form, "mCancelNet");
+                Assert.Equal(new[] { "1", "0" }, new[] { Server("FlagDeleted", r1), Server("FlagDeleted", r2) });
+                Assert.Equal("0", ServerFlag("业主挂牌房源表", "PropertyID", pid));
+                Select(form, r2);
+                Click(form, "mCancelNet");
+                Assert.Equal("1", ServerFlag("业主挂牌房源表", "PropertyID", pid));   // 最后一个房间：房源也取消
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void DeleteRoom_AsksServerFirst_KeepsRoomWhenRefused()
         {
