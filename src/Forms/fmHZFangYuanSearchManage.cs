@@ -989,9 +989,9 @@ namespace BrivaTor.Forms {
                     strsql = strsql + "      PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "'";
                     daNet.ExecuteSQL(strsql);
                     //业主室内图片
-                    strsql = " UPDATE 室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='"+SqlLiteral(CurrentUserInfo.UserName)+"'";
+                    strsql = " UPDATE 业主挂牌室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='"+SqlLiteral(CurrentUserInfo.UserName)+"'";
                     strsql += " WHERE";
-                    strsql = strsql + "      PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "'";
+                    strsql = strsql + "      PropertyID IN (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "')";
                     daNet.ExecuteSQL(strsql);
 
                     MessageBox.Show("删除成功!", "删除", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -1526,9 +1526,9 @@ namespace BrivaTor.Forms
                     strSQL += "      PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "'";
                     daNet.ExecuteSQL(strSQL);
 
-                    strSQL = " UPDATE 室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='" + CurrentUserInfo.UserName + "'";
+                    strSQL = " UPDATE 业主挂牌室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='" + CurrentUserInfo.UserName + "'";
                     strSQL += " WHERE";
-                    strSQL += "      PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "'";
+                    strSQL += "      PropertyID IN (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "')";
                     daNet.ExecuteSQL(strSQL);
 
 

@@ -377,7 +377,6 @@ namespace BrivaTor.Tests
                 net.ExecuteSQL("INSERT INTO 业主挂牌室内图片 (ImageID, PropertyID, UserID, FlagDeleted) VALUES ('" + Guid.NewGuid() + "', '" + r + "', '" + key + "', '0')");
                 net.ExecuteSQL("INSERT INTO 业主挂牌留言板 (PropertyID, FlagDeleted) VALUES ('" + r + "', '0')");
             }
-            net.ExecuteSQL("INSERT INTO 室内图片 (PropertyID, FlagDeleted) VALUES ('" + pid + "', '0')");
             using (fmHZFangYuanSearchManage form = Open<fmHZFangYuanSearchManage>())
             {
                 ModalCloser.Field<ComboBoxDataGridView>(form, "cmbDistrictName").ItemText = district;
@@ -397,7 +396,7 @@ namespace BrivaTor.Tests
                 Click(form, "btnDelete");
                 Assert.Equal(4, captions.Count);
                 Assert.Equal(new[] { "1", "1" }, new[] { ServerFlag("业主挂牌房源表", "PropertyID", pid), Server("FlagDeleted", r2) });
-                Assert.Equal("1", ServerFlag("室内图片", "PropertyID", pid));
+                Assert.Equal("1", ServerFlag("业主挂牌室内图片", "PropertyID", r2));   // 房间的图片按 RoomID
                 Assert.Equal("1", da.GetData("SELECT FlagDeleted FROM 业主挂牌房源表 WHERE PropertyID = '" + pid + "'").Rows[0][0].ToString());
                 Assert.Empty(Search(form));
             }
