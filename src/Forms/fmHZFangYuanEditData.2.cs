@@ -850,7 +850,8 @@ namespace BrivaTor.Forms
 					// 调用自定义的搜索框    将搜索的结果　存放到datalist中
 					if(txtEstateName.Text.Trim() != string.Empty)
 					{
-						string TempDataItem = txtEstateName.Text.Trim();
+						// 单引号成对，LIKE 的通配符与方括号放进方括号，按原字符匹配
+						string TempDataItem = System.Text.RegularExpressions.Regex.Replace(SqlText(txtEstateName.Text.Trim()), @"[\[\]\*%]", "[$0]");
 						string TempDataValue = TempDataItem;
 
 						// Digits are also matched by the initial letter the form uses for them.
@@ -866,8 +867,8 @@ namespace BrivaTor.Forms
 						TempDataValue = TempDataValue.Replace("8","b");
 						TempDataValue = TempDataValue.Replace("9","j");
 						TempDataValue = TempDataValue.Replace("0","l");
-						// The typed text goes into the RowFilter expression without quoting.
-						// Characters such as ' or the wildcards change how the filter is read.
+						// The typed text goes into the RowFilter expression escaped as above, so
+						// quotes, brackets and wildcards match themselves.
 						dv.RowFilter = "Spell like '" + TempDataItem + "%' or Spell like '" + TempDataValue + "%' or EstateName LIKE '" + TempDataItem + "%'";
 						dgvEstateName.DataSource = dv;
 					}

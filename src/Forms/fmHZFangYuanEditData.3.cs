@@ -603,7 +603,7 @@ namespace BrivaTor.Forms
             }
             catch (Exception ex)
             {
-                this.Close();
+                fm1.Close();
                 throw ex;
             }
         }
@@ -650,16 +650,16 @@ namespace BrivaTor.Forms
                         sSQL += "        ModDate ,";
                         sSQL += "        FlagDeleted";
                         sSQL += ") VALUES (";
-                        sSQL += "        '" + GetGUID() + "' ,";
-                        sSQL += "        '" + this.RoomID + "' ,";
-                        sSQL += "        '" + CurrentUserInfo.UserID + "' ,";
-                        sSQL += "        '" + QuoteStr(this.ComboBoxs[i].Text) + "' ,";
-                        sSQL += "        '" + QuoteStr(this.NewIMG[i]) + "','1' ,false,";
-                        sSQL += "        '" + CurrentUserInfo.UserName + "' ,";
+                        sSQL += "        ? ,";
+                        sSQL += "        ? ,";
+                        sSQL += "        ? ,";
+                        sSQL += "        ? ,";
+                        sSQL += "        ?,'1' ,false,";
+                        sSQL += "        ? ,";
                         sSQL += "        now() ,";
                         sSQL += "        0";
                         sSQL += ")";
-                        da.ExecuteSQL(sSQL);
+                        da.ExecuteUpdate(sSQL, GetGUID(), this.RoomID, CurrentUserInfo.UserID, this.ComboBoxs[i].Text, this.NewIMG[i], CurrentUserInfo.UserName);
                         sSQL = "SELECT count(*)";
                         sSQL += "  FROM 业主挂牌室内图片";
                         sSQL += " WHERE PropertyID = '" + this.RoomID + "'";

@@ -447,6 +447,7 @@ namespace BrivaTor.Forms
                     // switching tabs inside the same room does not.
                     if (IsLoadImage)
                     {
+                        loadingForm.Close();
                         return;
                     }
                     // A new listing has no stored photos yet, and an ImageCount of "0" means the
@@ -454,10 +455,12 @@ namespace BrivaTor.Forms
                     // whatever they held before.
                     if (OperateType == "新增")
                     {
+                        loadingForm.Close();
                         return;
                     }
                     if (ImageCount == "0")
                     {
+                        loadingForm.Close();
                         return;
                     }
                     // The tab control is disabled while downloading so the user cannot switch tabs
@@ -1077,6 +1080,7 @@ namespace BrivaTor.Forms
                         catch (Exception)
                         {
                             strFileNotAddList += strFileName + "  ";
+                            NewIMG[i] = string.Empty;
                             this.ComboBoxs[i].Enabled = false;
                             this.ComboBoxs[i].Text = "";
                             this.CheckBoxs[i].Enabled = false;
@@ -1093,6 +1097,10 @@ namespace BrivaTor.Forms
                 btnSave.Enabled = true;
                 SetDelBtnState();
                 this.Cursor = Cursors.Default;
+                if (strFileNotAddList != string.Empty)
+                {
+                    MessageBox.Show("以下文件不能作为图片添加：" + strFileNotAddList, "添加图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
             catch (Exception err)
             {
@@ -1235,10 +1243,10 @@ namespace BrivaTor.Forms
                             if (CheckBoxs[i].Checked)
                             {
                                 // Each exported name ends in the slot index, so two ticked photos
-                                // never share a name. The title part comes from cmbTitle1 for
-                                // every slot, or from today's date if that title is empty. An
+                                // never share a name. The title part comes from the slot's own
+                                // title, or from today's date if that title is empty. An
                                 // existing file with the same name is overwritten.
-                                string strFileName = strSelectedPath + "\\室内图片__" + txtEstateName.Text + "_" + (cmbTitle1.Text.Trim() == string.Empty ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + i.ToString() : cmbTitle1.Text.Trim() + "_" + i.ToString()) + ".jpg";
+                                string strFileName = strSelectedPath + "\\室内图片__" + txtEstateName.Text + "_" + (ComboBoxs[i].Text.Trim() == string.Empty ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + i.ToString() : ComboBoxs[i].Text.Trim() + "_" + i.ToString()) + ".jpg";
                                 File.Copy(PictureBoxs[i].ImageLocation, strFileName, true);
                             }
                         }

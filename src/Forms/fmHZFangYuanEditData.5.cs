@@ -36,6 +36,7 @@ namespace BrivaTor.Forms
             this.ImageChange = f.ImageChange;
             this.DataIsChange = f.DataIsChange;
             if (this.DataIsChange) this.btnSave.Enabled = true;     //图片浏览中删除或改标题后可以保存
+            f.Dispose();
             this.Cursor = Cursors.Default;
         }
         //图片标题改变
@@ -263,6 +264,7 @@ namespace BrivaTor.Forms
             fm1.DistrictName = this.cmbDistrictName.Text;
             fm1.strEstateName = this.txtEstateName.Text;
             fm1.ShowDialog();
+            fm1.Dispose();          //以下只读它的字段
             // Lets pending paint messages run after the modal dialog closes, before focus and text
             // are changed below.
             Application.DoEvents();
@@ -318,6 +320,7 @@ namespace BrivaTor.Forms
             fm1.EstateID = this.EstateID;
             fm1.strEstateName = this.txtEstateName.Text;
             fm1.ShowDialog();
+            fm1.Dispose();          //以下只读它的字段
             Application.DoEvents();
             this.Cursor = Cursors.Default;
 
@@ -607,7 +610,7 @@ namespace BrivaTor.Forms
         //租金
         private void txtMoney_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (this.txtSquare.ReadOnly)
+            if (this.txtRentPrice.ReadOnly)
             {
                 return;
             }
@@ -648,7 +651,7 @@ namespace BrivaTor.Forms
                         // Example: for estate "A", a blank title and slot index 2, the suggested
                         // name is "室内图片_A_<yyyy_MM_dd>_3.jpg". The slot number is one-based.
                         string filename = "室内图片_" + txtEstateName.Text + "_" +
-                            (cmbTitle1.Text.Trim() == string.Empty ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + (i + 1).ToString() : cmbTitle1.Text.Trim() + "_" + (i + 1).ToString()) +
+                            (ComboBoxs[i].Text.Trim() == string.Empty ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + (i + 1).ToString() : ComboBoxs[i].Text.Trim() + "_" + (i + 1).ToString()) +
                             ".jpg";
                         this.saveFileDialog1.FileName = filename;
                         if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)

@@ -840,7 +840,7 @@ namespace BrivaTor.Forms
             }
             catch (Exception e1)
             {
-                this.Close();
+                lf.Close();
                 throw e1;
             }
         }
@@ -885,16 +885,16 @@ namespace BrivaTor.Forms
                         strSQL += "        ModDate ,";
                         strSQL += "        FlagDeleted";
                         strSQL += ") VALUES (";
-                        strSQL += "        '" + GetGUID() + "' ,";
-                        strSQL += "        '" + RoomID + "' ,";
-                        strSQL += "        '" + CurrentUserInfo.UserID + "' ,";
-                        strSQL += "        '" + QuoteStr(ComboBoxs[i].Text) + "' ,";
-                        strSQL += "        '" + NewIMG[i] + "','1' ,false,";
-                        strSQL += "        '" + CurrentUserInfo.UserName + "' ,";
+                        strSQL += "        ? ,";
+                        strSQL += "        ? ,";
+                        strSQL += "        ? ,";
+                        strSQL += "        ? ,";
+                        strSQL += "        ?,'1' ,false,";
+                        strSQL += "        ? ,";
                         strSQL += "        now() ,";
                         strSQL += "        0";
                         strSQL += ")";
-                        da.ExecuteSQL(strSQL);
+                        da.ExecuteUpdate(strSQL, GetGUID(), RoomID, CurrentUserInfo.UserID, ComboBoxs[i].Text, NewIMG[i], CurrentUserInfo.UserName);
 
                         strSQL = "SELECT count(*)";
                         strSQL += "  FROM 业主挂牌室内图片";
@@ -1416,6 +1416,7 @@ namespace BrivaTor.Forms
                         catch (Exception)
                         {
                             ErrImage = ErrImage + FileName + "  ";
+                            NewIMG[i] = string.Empty;
                             ComboBoxs[i].Enabled = false;
                             ComboBoxs[i].Text = "";
                             CheckBoxs[i].Enabled = false;
@@ -1433,6 +1434,10 @@ namespace BrivaTor.Forms
                 this.btnSave.Enabled = true;
                 SetDelBtnState();
                 this.Cursor = Cursors.Default;
+                if (ErrImage != string.Empty)
+                {
+                    MessageBox.Show("以下文件不能作为图片添加：" + ErrImage, "添加图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
             catch (Exception e1)
             {
@@ -1580,7 +1585,7 @@ namespace BrivaTor.Forms
                         {
                             if (CheckBoxs[i].Checked)
                             {
-                                string NewFile = Path + "\\室内图片__" + this.txtEstateName.Text + "_" + (cmbTitle1.Text.Trim() == "" ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + i.ToString() : cmbTitle1.Text.Trim() + "_" + i.ToString()) + ".jpg";
+                                string NewFile = Path + "\\室内图片__" + this.txtEstateName.Text + "_" + (ComboBoxs[i].Text.Trim() == "" ? DateTime.Now.ToString("yyyy_MM_dd") + "_" + i.ToString() : ComboBoxs[i].Text.Trim() + "_" + i.ToString()) + ".jpg";
                                 File.Copy(PictureBoxs[i].ImageLocation, NewFile, true);
                             }
                         }
@@ -1617,6 +1622,7 @@ namespace BrivaTor.Forms
             ComboBoxs = f.ComboBoxs;
             ImageChange = f.ImageChange;
             DataIsChange = f.DataIsChange;
+            f.Dispose();
             this.Cursor = Cursors.Default;
         }
 
@@ -2045,9 +2051,9 @@ namespace BrivaTor.Forms
                     {
                         string FileName = "室内图片_"
                              + txtEstateName.Text + "_"
-                             + (cmbTitle1.Text.Trim() == "" ?
+                             + (ComboBoxs[i].Text.Trim() == "" ?
                                      DateTime.Now.ToString("yyyy_MM_dd") + "_" + (i + 1).ToString() :
-                                     cmbTitle1.Text.Trim() + "_" + (i + 1).ToString()
+                                     ComboBoxs[i].Text.Trim() + "_" + (i + 1).ToString()
                              ) + ".jpg";
                         saveFileDialog1.FileName = FileName;
                         if (saveFileDialog1.ShowDialog() != DialogResult.OK)
