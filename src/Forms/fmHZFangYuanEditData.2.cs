@@ -541,13 +541,12 @@ namespace BrivaTor.Forms
 			}
 			// New sequence numbers never start below 1000: an empty table or a maximum under 999
 			// is raised to 999 and then incremented to 1000.
-			if(Convert.ToInt16(PropertyNo) < 999)
+			if(Convert.ToInt32(PropertyNo) < 999)
 			{
 				PropertyNo = "999";
 			}
-			// Convert.ToInt16 throws OverflowException once the digits exceed 32767, so numbers
-			// past that value cannot be generated here.
-			PropertyNo = (Convert.ToInt16(PropertyNo) + 1).ToString();
+			// Convert.ToInt32 holds every six-digit number, so the sequence runs past 32767.
+			PropertyNo = (Convert.ToInt32(PropertyNo) + 1).ToString();
 			// Left-pads to exactly six digits, so 1000 becomes "001000". The number is cut to its
 			// last six digits, and longer values lose their leading digits.
 			PropertyNo = "00000" + PropertyNo;
@@ -851,7 +850,8 @@ namespace BrivaTor.Forms
 					// 调用自定义的搜索框    将搜索的结果　存放到datalist中
 					if(txtEstateName.Text.Trim() != string.Empty)
 					{
-						string TempDataItem = txtEstateName.Text.Trim();
+						// 单引号成对，LIKE 的通配符与方括号放进方括号，按原字符匹配
+						string TempDataItem = System.Text.RegularExpressions.Regex.Replace(SqlText(txtEstateName.Text.Trim()), @"[\[\]\*%]", "[$0]");
 						string TempDataValue = TempDataItem;
 
 						// Digits are also matched by the initial letter the form uses for them.
@@ -867,8 +867,8 @@ namespace BrivaTor.Forms
 						TempDataValue = TempDataValue.Replace("8","b");
 						TempDataValue = TempDataValue.Replace("9","j");
 						TempDataValue = TempDataValue.Replace("0","l");
-						// The typed text goes into the RowFilter expression without quoting.
-						// Characters such as ' or the wildcards change how the filter is read.
+						// The typed text goes into the RowFilter expression escaped as above, so
+						// quotes, brackets and wildcards match themselves.
 						dv.RowFilter = "Spell like '" + TempDataItem + "%' or Spell like '" + TempDataValue + "%' or EstateName LIKE '" + TempDataItem + "%'";
 						dgvEstateName.DataSource = dv;
 					}

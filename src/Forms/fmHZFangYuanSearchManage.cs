@@ -485,7 +485,7 @@ namespace BrivaTor.Forms {
                     dv.RowFilter = "";
 
                     if (txtEstateName.Text.Trim() != string.Empty) {
-                        string strName = txtEstateName.Text.Trim().Replace("'", "''");
+                        string strName = System.Text.RegularExpressions.Regex.Replace(txtEstateName.Text.Trim().Replace("'", "''"), @"[\[\]\*%]", "[$0]");   //通配符与方括号按原字符匹配
                         string strName1 = strName.Replace("1", "y");
                         strName1 = strName1.Replace("2", "e");
                         strName1 = strName1.Replace("3", "s");
@@ -989,9 +989,9 @@ namespace BrivaTor.Forms {
                     strsql = strsql + "      PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "'";
                     daNet.ExecuteSQL(strsql);
                     //业主室内图片
-                    strsql = " UPDATE 室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='"+SqlLiteral(CurrentUserInfo.UserName)+"'";
+                    strsql = " UPDATE 业主挂牌室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='"+SqlLiteral(CurrentUserInfo.UserName)+"'";
                     strsql += " WHERE";
-                    strsql = strsql + "      PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "'";
+                    strsql = strsql + "      PropertyID IN (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + SqlLiteral(dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim()) + "')";
                     daNet.ExecuteSQL(strsql);
 
                     MessageBox.Show("删除成功!", "删除", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1338,6 +1338,8 @@ namespace BrivaTor.Forms {
                 strSqlPropertyNet += "       ModDate = getdate() ,";
                 strSqlPropertyNet += "       FlagDeleted = 1";
                 strSqlPropertyNet = strSqlPropertyNet + " WHERE PropertyID = '" + SqlLiteral(PropertyID) + "'";
+                //房源下还有别的发布的房间时，房源不删除
+                strSqlPropertyNet += "   AND NOT EXISTS (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + SqlLiteral(PropertyID) + "' AND RoomID <> '" + SqlLiteral(RoomID) + "' AND FlagDeleted = 0)";
 
                 string strSqlNet = "UPDATE 业主挂牌单间表 SET";
                 strSqlNet = strSqlNet + "       ModPersonal = '" + SqlLiteral(CurrentUserInfo.UserName) + "' ,";

@@ -762,7 +762,7 @@ namespace BrivaTor.Forms
                     {
                         #region 匹配的楼盘
 
-                        string s = txtEstateName.Text.Trim();
+                        string s = System.Text.RegularExpressions.Regex.Replace(txtEstateName.Text.Trim(), @"[\[\]\*%]", "[$0]");   //通配符与方括号按原字符匹配
                         string s1 = s.Replace("1", "y");
                         s1 = s1.Replace("2", "e");
                         s1 = s1.Replace("3", "s");
@@ -1526,9 +1526,9 @@ namespace BrivaTor.Forms
                     strSQL += "      PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "'";
                     daNet.ExecuteSQL(strSQL);
 
-                    strSQL = " UPDATE 室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='" + CurrentUserInfo.UserName + "'";
+                    strSQL = " UPDATE 业主挂牌室内图片 SET FlagDeleted = 1,ModDate = getdate(),ModPerson='" + CurrentUserInfo.UserName + "'";
                     strSQL += " WHERE";
-                    strSQL += "      PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "'";
+                    strSQL += "      PropertyID IN (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + dgvData.SelectedRows[0].Cells["PropertyID"].Value.ToString().Trim() + "')";
                     daNet.ExecuteSQL(strSQL);
 
 
@@ -1980,6 +1980,8 @@ namespace BrivaTor.Forms
                 strSQL += "       ModDate = getdate() ,";
                 strSQL += "       FlagDeleted = 1";
                 strSQL += " WHERE PropertyID = '" + PropertyID + "'";
+                //房源下还有别的发布的房间时，房源不删除
+                strSQL += "   AND NOT EXISTS (SELECT RoomID FROM 业主挂牌单间表 WHERE PropertyID = '" + PropertyID + "' AND RoomID <> '" + RoomID + "' AND FlagDeleted = 0)";
                 strSQL += "\0UPDATE 业主挂牌单间表 SET";
                 strSQL += "       ModPersonal = '" + CurrentUserInfo.UserName + "' ,";
                 strSQL += "       ModDate = getdate() ,";
