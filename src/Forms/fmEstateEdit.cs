@@ -451,6 +451,7 @@ namespace BrivaTor.Forms
                         catch (System.Exception)
                         {
                             ErrorImages = ErrorImages + LocalImagePath + "  ";
+                            NewIMG[i] = string.Empty;                                   //没有载入的图片不上传、不记录
                             this.ComboBoxs[i].Enabled = false;
                             this.ComboBoxs[i].Text = "";
                             this.CheckBoxs[i].Enabled = false;
@@ -469,6 +470,10 @@ namespace BrivaTor.Forms
 
                 //停止等待样式
                 Cursor = Cursors.Default;
+                if (ErrorImages != string.Empty)
+                {
+                    MessageBox.Show("下列图片无法载入：" + ErrorImages, "载入图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
             catch (System.Exception ex)
             {
@@ -674,6 +679,7 @@ namespace BrivaTor.Forms
                         catch (System.Exception)
                         {
                             ErrorImages = ErrorImages + LocalImagePath + "  ";
+                            NewIMG[i] = string.Empty;                                   //没有载入的图片不上传、不记录
                             this.ComboBoxs[i].Enabled = false;
                             this.ComboBoxs[i].Text = "";
                             this.CheckBoxs[i].Enabled = false;
@@ -692,6 +698,10 @@ namespace BrivaTor.Forms
 
                 //停止等待样式
                 Cursor = Cursors.Default;
+                if (ErrorImages != string.Empty)
+                {
+                    MessageBox.Show("下列图片无法载入：" + ErrorImages, "载入图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
             catch (System.Exception ex)
             {
@@ -1589,14 +1599,14 @@ namespace BrivaTor.Forms
         {
             string strSQL = " UPDATE 楼盘字典 SET";
             strSQL = strSQL + "      EstateName = '" + fmBaseForm.QuoteStr(this.txtEstateName.Text.Trim()) + "' ,";
-            strSQL = strSQL + "      CityName = '" + this.cmbCity.Text.Trim() + "' ,";
-            strSQL = strSQL + "      DistrictName = '" + this.cmbDistrictName.Text.Trim() + "' ,";
-            strSQL = strSQL + "      AreaID = '" + this.GetCmbID(this.cmbArea.Text.Trim()) + "' ,";
-            strSQL = strSQL + "      AreaName = '" + GetCmbName(this.cmbArea.Text.Trim()) + "' ,";
+            strSQL = strSQL + "      CityName = ? ,";
+            strSQL = strSQL + "      DistrictName = ? ,";
+            strSQL = strSQL + "      AreaID = ? ,";
+            strSQL = strSQL + "      AreaName = ? ,";
             strSQL = strSQL + "      Spell = '" + fmBaseForm.QuoteStr(this.txtSpell.Text.Trim()) + "' ,";
             strSQL = strSQL + "      Address = '" + fmBaseForm.QuoteStr(this.txtAddress.Text.Trim()) + "' ,";
-            strSQL = strSQL + "      PropertyUsage = '" + this.cmbPropertyUsage.Text.Trim() + "' ,";
-            strSQL = strSQL + "      PropertyType = '" + this.cmbPropertyType.Text.Trim() + "' ,";
+            strSQL = strSQL + "      PropertyUsage = ? ,";
+            strSQL = strSQL + "      PropertyType = ? ,";
             strSQL = strSQL + "      CompleteYear = '" + fmBaseForm.QuoteStr(this.txtCompleteYear.Text.Trim()) + "' ,";
             strSQL = strSQL + "      Price = " + GetNumberText(this.txtPrice.Text) + " ,";
             strSQL = strSQL + "      MgtPrice = " + GetNumberText(this.txtMgtPrice.Text) + " ,";
@@ -1619,7 +1629,9 @@ namespace BrivaTor.Forms
             strSQL = strSQL + "      ModDate = now()";
             strSQL = strSQL + " WHERE";
             strSQL = strSQL + "      EstateID = '" + this.EstateID + "'";
-            this.da.ExecuteSQL(strSQL);
+            //下拉框的文字（城市、城区、片区、用途、类型）以参数传入，按 ? 的顺序
+            this.da.ExecuteUpdate(strSQL, this.cmbCity.Text.Trim(), this.cmbDistrictName.Text.Trim(), this.GetCmbID(this.cmbArea.Text.Trim()),
+                GetCmbName(this.cmbArea.Text.Trim()), this.cmbPropertyUsage.Text.Trim(), this.cmbPropertyType.Text.Trim());
         }
         
         private string GetNumberText(string text)
@@ -1706,14 +1718,14 @@ namespace BrivaTor.Forms
             strSQL = strSQL + " ) VALUES (";
             strSQL = strSQL + "       '" + this.EstateID + "' ,";
             strSQL = strSQL + "       '" + fmBaseForm.QuoteStr(this.txtEstateName.Text.Trim()) + "' ,";
-            strSQL = strSQL + "       '" + this.cmbCity.Text.Trim() + "' ,";
-            strSQL = strSQL + "       '" + this.cmbDistrictName.Text.Trim() + "' ,";
-            strSQL = strSQL + "       '" + this.GetCmbID(this.cmbArea.Text.Trim()) + "' ,";
-            strSQL = strSQL + "       '" + GetCmbName(this.cmbArea.Text.Trim()) + "' ,";
+            strSQL = strSQL + "       ? ,";
+            strSQL = strSQL + "       ? ,";
+            strSQL = strSQL + "       ? ,";
+            strSQL = strSQL + "       ? ,";
             strSQL = strSQL + "       '" + fmBaseForm.QuoteStr(this.txtSpell.Text.Trim()) + "' ,";
             strSQL = strSQL + "       '" + fmBaseForm.QuoteStr(this.txtAddress.Text.Trim()) + "' ,";
-            strSQL = strSQL + "       '" + this.cmbPropertyUsage.Text.Trim() + "' ,";
-            strSQL = strSQL + "       '" + this.cmbPropertyType.Text.Trim() + "' ,";
+            strSQL = strSQL + "       ? ,";
+            strSQL = strSQL + "       ? ,";
             strSQL = strSQL + "       '" + fmBaseForm.QuoteStr(this.txtCompleteYear.Text.Trim()) + "' ,";
             strSQL = strSQL + "       " + GetNumberText(this.txtPrice.Text) + " ,";
             strSQL = strSQL + "       " + GetNumberText(this.txtMgtPrice.Text) + " ,";
@@ -1735,7 +1747,9 @@ namespace BrivaTor.Forms
             strSQL = strSQL + "       " + getMetroTime3() + " ,";
             strSQL = strSQL + "       now(),0";
             strSQL = strSQL + " )";
-            this.da.ExecuteSQL(strSQL);
+            //下拉框的文字（城市、城区、片区、用途、类型）以参数传入，按 ? 的顺序
+            this.da.ExecuteUpdate(strSQL, this.cmbCity.Text.Trim(), this.cmbDistrictName.Text.Trim(), this.GetCmbID(this.cmbArea.Text.Trim()),
+                GetCmbName(this.cmbArea.Text.Trim()), this.cmbPropertyUsage.Text.Trim(), this.cmbPropertyType.Text.Trim());
         }
 
         /// <summary>
@@ -1845,7 +1859,10 @@ namespace BrivaTor.Forms
                 this.cmbPropertyUsage.SelectedIndex = 0;
                 this.cmbPropertyType.SelectedIndex = 0;
                 this.txtEstateName.Text = this.strEstateName;
-                this.cmbDistrictName.Text = this.DistrictName;
+                if (this.DistrictName != string.Empty)                          //没有指定时保留初始化时选的公司城区
+                {
+                    this.cmbDistrictName.Text = this.DistrictName;
+                }
                 if (this.AreaID != string.Empty)
                 {
                     this.SetCmbItem(this.cmbArea, this.AreaID);

@@ -203,6 +203,81 @@ namespace BrivaTor.Tests
                 Assert.Equal(600, saved.Width);
         }
 
+        /// <summary>片区名带撇号（St John's）：新增与修改楼盘都保存（下拉框的文字以参数传入 SQL）</summary>
+        [Fact]
+        public void AreaNameWithApostropheIsSaved()
+        {
+            string areaID = Guid.NewGuid().ToString(), areaName = "St John's " + tag, name = "撇号花园" + tag;
+            da.ExecuteUpdate("INSERT INTO 区域表 (AreaID, CityName, DistrictName, AreaNo, AreaName, ModDate, FlagDeleted) VALUES (?, '上海', '黄浦区', 999, ?, now(), 0)", areaID, areaName);
+            try
+            {
+                using (ModalCloser closer = new ModalCloser())
+                {
+                    using (fmEstateEdit f = new fmEstateEdit { OperateType = "新增", DistrictName = "黄浦区" })
+                    {
+                        f.Show();
+                        Pick(Ctl<ComboBox>(f, "cmbArea"), s => f.GetCmbID(s) == areaID);
+                        Ctl<TextBox>(f, "txtEstateName").Text = name;
+                        Ctl<TextBox>(f, "txtCompleteYear").Text = "2008";
+                        Ctl<TextBox>(f, "txtAddress").Text = "南京西路1号";
+                        Ctl<Button>(f, "btnSave").PerformClick();
+                        Assert.True(f.Updateed, string.Join("/", closer.Captions));
+                    }
+                    DataRow row = da.GetData("SELECT EstateID, AreaName FROM 楼盘字典 WHERE EstateName = '" + name + "'").Rows[0];
+                    Assert.Equal(areaName, row["AreaName"].ToString());
+                    using (fmEstateEdit f = new fmEstateEdit { OperateType = "修改", DistrictName = "黄浦区", EstateID = row["EstateID"].ToString() })
+                    {
+                        f.Show();
+                        Ctl<TextBox>(f, "txtAddress").Text = "南京西路2号";
+                        Ctl<Button>(f, "btnSave").PerformClick();
+                        Assert.True(f.Updateed, string.Join("/", closer.Captions));
+                    }
+                    Assert.Equal("南京西路2号", da.GetData("SELECT Address FROM 楼盘字典 WHERE EstateName = '" + name + "'").Rows[0][0].ToString());
+                }
+            }
+            finally
+            {
+                da.ExecuteUpdate("DELETE FROM 区域表 WHERE AreaID = ?", areaID);
+            }
+        }
+
+        /// <summary>两个图片页都选了读不出的图片文件：提示其文件名；保存不上传它，也不记下 小区图片</summary>
+        [Fact]
+        public void UnreadablePhotoIsReportedAndNotSaved()
+        {
+            string estateID = Guid.NewGuid().ToString();
+            da.ExecuteSQL("INSERT INTO 楼盘字典 (EstateID, EstateName, CityName, DistrictName, Spell, Address, CompleteYear, ModDate, FlagDeleted) VALUES ('" + estateID + "', '坏图花园" + tag + "', '上海', '黄浦区', 'hthy', '中山路1号', '2008', now(), 0)");
+            string source = Path.Combine(Path.GetTempPath(), tag + ".jpg");
+            File.WriteAllText(source, "不是图片");
+            List<string> shown = new List<string>();
+            using (Timer reported = new Timer { Interval = 100 })
+            using (fmEstateEdit f = new fmEstateEdit { OperateType = "修改", DistrictName = "黄浦区", EstateID = estateID })
+            {
+                reported.Tick += delegate
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && x.Text == "载入图片").ToArray())
+                    {
+                        shown.Add(m.Text);
+                        m.Close();
+                    }
+                };
+                reported.Start();
+                f.Show();
+                Ctl<TabControl>(f, "tabControl1").SelectedTab = ModalCloser.Field<TabPage>(f, "tabImages1");
+                using (EditDataTests.ChooseFile(ModalCloser.Field<OpenFileDialog>(f, "openFileDialog1"), source))
+                    Ctl<Button>(f, "btnSelect").PerformClick();
+                Ctl<TabControl>(f, "tabControl1").SelectedTab = ModalCloser.Field<TabPage>(f, "tabImages2");
+                using (EditDataTests.ChooseFile(ModalCloser.Field<OpenFileDialog>(f, "openFileDialog1"), source))
+                    Ctl<Button>(f, "btnSelect1").PerformClick();
+                Assert.Equal(new[] { "载入图片", "载入图片" }, shown);
+                using (new ModalCloser())
+                    Ctl<Button>(f, "btnSave").PerformClick();
+                Assert.True(f.Updateed);
+            }
+            File.Delete(source);
+            Assert.Equal(0, da.GetData("SELECT ImageID FROM 小区图片 WHERE EstateID = '" + estateID + "'").Rows.Count);
+        }
+
         /// <summary>图片浏览里删除图片：调用方的图片清空、NewIMG 置空并标记 ImageChange，随后显示下一张</summary>
         [Fact]
         public void ImageViewerRemovesPictureForCaller()
