@@ -57,7 +57,7 @@ namespace BrivaTor.Forms
 
 		/// <summary>
 		/// First grid row index touched by an up/down move since the last load, or -1 when nothing
-		/// has moved. Together with EndIdx it bounds the rows that btnSave_Click renumbers.
+		/// has moved. Together with EndIdx it tells btnSave_Click whether to renumber the rows.
 		/// </summary>
 		private int startIdx = -1;
         /// <summary>
@@ -482,10 +482,10 @@ namespace BrivaTor.Forms
                 if (startIdx != -1 && EndIdx != -1)
                 {
 
-                    // Renumbers only the touched span, giving each row its grid position plus one.
-                    // For example, with startIdx 2 and EndIdx 3 the rows at indexes 2 and 3 get
-                    // AreaNo 3 and 4. Rows outside the span keep their stored AreaNo.
-                    for (int i = startIdx; i < EndIdx + 1; i++)
+                    // Renumbers every row of the district, giving each its grid position plus one,
+                    // so numbers left with gaps by earlier deletions cannot sort against the
+                    // moved rows. For example, rows stored as 4, 5, 6 become 1, 2, 3.
+                    for (int i = 0; i < this.dgvData.Rows.Count; i++)
                     {                         
                         string strSQL = "UPDATE 区域表 SET"
                                     + "       AreaNo = '" + (i + 1).ToString() + "' ,"                                    

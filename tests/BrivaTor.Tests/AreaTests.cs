@@ -93,9 +93,10 @@ namespace BrivaTor.Tests
         [Fact]
         public void ListShowsDistrictAreasAndSavesNewOrder()
         {
-            AddArea("甲", 1);
-            AddArea("乙", 2);
-            string c = AddArea("丙", 3);
+            // 编号 1-3 的片区删除后留下的空号：移动的行不能排到没移动的行前面
+            AddArea("甲", 4);
+            AddArea("乙", 5);
+            string c = AddArea("丙", 6);
             using (ModalCloser closer = new ModalCloser())
             using (fmAreaForm form = OpenList())
             {
