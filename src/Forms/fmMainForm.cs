@@ -589,7 +589,7 @@ namespace BrivaTor.Forms
                 int count = MdiChildren.Length;
                 frm.Close();
                 if (MdiChildren.Length > 0)
-                    i = 0;
+                    i = -1;     // 循环的 i++ 之后从第一个窗体重新开始
                 else
                     break;
                 if (count == MdiChildren.Length)
@@ -698,7 +698,7 @@ namespace BrivaTor.Forms
             for (int i = 0; i < MdiChildren.Length; i++)
             {
                 Form child = MdiChildren[i];
-                if (child.Name == "fmFangYuanSearchManage")
+                if (child.Name == "fmHZFangYuanSearchManage")
                 {
                     frm
                         = (fmHZFangYuanSearchManage)child;
@@ -964,7 +964,8 @@ namespace BrivaTor.Forms
             try
             {
                 // The cross-thread check is turned off because this background thread sets the
-                // cursor and the tray balloon on the UI controls.
+                // tray balloon's text. Showing the balloon, the cursor and the exit go to the UI
+                // thread.
                 CheckForIllegalCrossThreadCalls = false; //关闭跨线程调用检查
                 try
                 {
@@ -995,7 +996,7 @@ namespace BrivaTor.Forms
                     {
                         MessageBox.Show("房联个人出租管理系统有新版本需要升级,请按[确定]进行升级。", "在线升级", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         osShutDown = true;
-                        this.Cursor = Cursors.Default;
+                        this.Invoke(new Action(() => this.Cursor = Cursors.Default));   // 光标在界面线程上设置
                         try
                         {
                             foreach (Process p in Process.GetProcesses())
@@ -1008,7 +1009,7 @@ namespace BrivaTor.Forms
                         {
                         }
                         System.Diagnostics.Process.Start(Application.StartupPath + "\\ZennoDorSoftLoader.exe");
-                        Application.Exit();
+                        this.Invoke(new Action(Application.Exit));                       // 在界面线程上退出
                         Application.DoEvents();
                     }
                 }

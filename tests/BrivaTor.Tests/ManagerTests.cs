@@ -177,6 +177,19 @@ namespace BrivaTor.Tests
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0].ToString();
         }
 
+        /// <summary>主窗体：GetFangYuanSearchManage 交回已打开的房源管理画面；CloseChildForm 关闭所有 MDI 子窗体</summary>
+        [Fact]
+        public void MainWindow_FindsOpenManagerAndClosesAllChildren()
+        {
+            fmHZFangYuanSearchManage form = Open<fmHZFangYuanSearchManage>();
+            fmMainForm main = (fmMainForm)form.MdiParent;
+            Assert.Same(form, main.GetFangYuanSearchManage());
+            new Form { MdiParent = main }.Show();
+            typeof(fmMainForm).GetMethod("CloseChildForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            ModalCloser.Pump();
+            Assert.Empty(main.MdiChildren);
+        }
+
         [Fact]
         public void Search_FindsRoomByEachCondition()
         {
