@@ -134,13 +134,14 @@ namespace BrivaTor.Forms
                 cmdText = cmdText + " WHERE MetroID = '" + QuoteStr(MetroID) + "'";
                 DataTable dt = da.GetData(cmdText);
                 this.Text = "站点-[" + OperateType + "]";
-                // The city cannot change while editing. SaveUpdate does not write City or Line.
+                // The city cannot change while editing. SaveUpdate does not write City.
                 cmbCity.Enabled = false;
                 cmbCity.Text = dt.Rows[0]["City"].ToString().Trim();
                 cmbLine.Text = dt.Rows[0]["Line"].ToString().Trim();
                 // A blank MetroNo reads as 0 because of the leading "0", and the value is shown
-                // with two digits, so 7 becomes "07" and blank becomes "00".
-                txtMetroNo.Text = Convert.ToSingle("0" + dt.Rows[0]["MetroNo"].ToString().Trim()).ToString("00");
+                // with at least two digits and its fraction, so 7 becomes "07", 7.5 "07.5" and
+                // blank "00".
+                txtMetroNo.Text = Convert.ToSingle("0" + dt.Rows[0]["MetroNo"].ToString().Trim()).ToString("00.#####", CultureInfo.InvariantCulture);
                 txtMetroName.Text = dt.Rows[0]["MetroName"].ToString().Trim();              
             }
         }
@@ -150,6 +151,7 @@ namespace BrivaTor.Forms
             string cmdText = " UPDATE 地铁信息 SET";
             cmdText = cmdText + "      MetroName = '" + QuoteStr(txtMetroName.Text.Trim()) + "' ,";
             cmdText = cmdText + "      MetroNo = " + NumberLiteral(txtMetroNo.Text)  + " ,";          
+            cmdText = cmdText + "      Line = " + NumberLiteral(cmbLine.Text) + " ,";
             cmdText = cmdText + "      ModDate = now()";
             cmdText = cmdText + " WHERE";
             cmdText = cmdText + "      MetroID = '" + QuoteStr(MetroID) + "'";

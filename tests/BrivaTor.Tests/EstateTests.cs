@@ -178,6 +178,23 @@ namespace BrivaTor.Tests
             }
         }
 
+        /// <summary>修改站点时换了号线：保存写入新的号线</summary>
+        [Fact]
+        public void MetroEditSavesChangedLine()
+        {
+            int line = new Random().Next(1000, 9999);
+            string id = NewStation(line.ToString());
+            using (ModalCloser closer = new ModalCloser())
+            using (fmMetroEdit f = new fmMetroEdit { OperateType = "修改", MetroID = id })
+            {
+                f.Show();
+                Ctl<ComboBox>(f, "cmbLine").Text = (line + 1).ToString();
+                Ctl<Button>(f, "btnSave").PerformClick();
+                Assert.Equal(new[] { "保存" }, closer.Captions);
+            }
+            Assert.Equal((line + 1).ToString(), da.GetData("SELECT Line FROM 地铁信息 WHERE MetroID = '" + id + "'").Rows[0][0].ToString());
+        }
+
         /// <summary>修改楼盘时从文件添加小区图片：保存后有 小区图片 记录，Images\ 下是缩到 600 宽的文件</summary>
         [Fact]
         public void PhotoFromFileIsSavedIntoEstateImages()
