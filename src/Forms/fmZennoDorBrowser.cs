@@ -94,7 +94,10 @@ namespace BrivaTor.Forms
                 BrowserData data = (BrowserData)CurrentTab.Tag;
                 data.Address = string.Empty;
                 data.IsDownloading = true;
+                bool flag = tabIndexChangeFlag;
+                tabIndexChangeFlag = true;               //地址框因此选中历史中的同一地址时不再 Go 一次
                 cmbAddress.Text = url;
+                tabIndexChangeFlag = flag;
                 data.Browser.Focus();
                 Application.DoEvents();
                 ShowProgress(100, 10);
@@ -217,7 +220,7 @@ namespace BrivaTor.Forms
         {
             foreach (string dir in Directory.GetDirectories(path))
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(CutString(Path.GetFileNameWithoutExtension(dir), 60));
+                ToolStripMenuItem item = new ToolStripMenuItem(CutString(Path.GetFileName(dir), 60));
                 item.Image = imageList.Images[0];
                 menu.Add(item);
                 ProcessDir(item.DropDownItems, dir);
@@ -496,16 +499,21 @@ namespace BrivaTor.Forms
         private void webBrowser_CommandStateChange(object sender, AxSHDocVw.DWebBrowserEvents2_CommandStateChangeEvent e)
         {
             BrowserData data = GetBrowserDataByBrowser(sender as AxSHDocVw.AxWebBrowser);
+            if (data == null) return;                    //已关闭的标签页的浏览器
             // 1 and 2 are the WebBrowser command ids for forward and back. Each tab stores its
-            // state so tab switches can restore the button states.
+            // state so tab switches can restore the button states; only the selected tab's state
+            // reaches the shared buttons.
+            bool isCurrent = (object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser);
             if (e.command == 1)
             {
-                data.NextEnabled = btnNext.Enabled = e.enable;
+                data.NextEnabled = e.enable;
+                if (isCurrent) btnNext.Enabled = e.enable;
                 return;
             };
             if (e.command == 2)
             {
-                data.PrevEnabled = btnPrev.Enabled = e.enable;
+                data.PrevEnabled = e.enable;
+                if (isCurrent) btnPrev.Enabled = e.enable;
             }
         }
 
@@ -557,6 +565,7 @@ namespace BrivaTor.Forms
         private void webBrowser_StatusTextChange(object sender, AxSHDocVw.DWebBrowserEvents2_StatusTextChangeEvent e)
         {
             TabPage tabPage = GetTabPageByBrowser(sender as AxSHDocVw.AxWebBrowser);
+            if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.Status = e.text;
             if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
@@ -568,6 +577,7 @@ namespace BrivaTor.Forms
         private void webBrowser_TitleChange(object sender, AxSHDocVw.DWebBrowserEvents2_TitleChangeEvent e)
         {
             TabPage tabPage = GetTabPageByBrowser(sender as AxSHDocVw.AxWebBrowser);
+            if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.Title = e.text;
             if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
@@ -586,6 +596,7 @@ namespace BrivaTor.Forms
         private void webBrowser_DocumentComplete(object sender, AxSHDocVw.DWebBrowserEvents2_DocumentCompleteEvent e)
         {
             TabPage tabPage = GetTabPageByBrowser(sender as AxSHDocVw.AxWebBrowser);
+            if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.Address = (sender as AxSHDocVw.AxWebBrowser).LocationURL;
             data.IsDownloading = false;
@@ -704,6 +715,7 @@ namespace BrivaTor.Forms
         private void webBrowser_ProgressChange(object sender, AxSHDocVw.DWebBrowserEvents2_ProgressChangeEvent e)
         {
             TabPage tabPage = GetTabPageByBrowser(sender as AxSHDocVw.AxWebBrowser);
+            if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.ProgressMax = e.progressMax;
             data.ProgressValue = e.progress;
@@ -730,6 +742,7 @@ namespace BrivaTor.Forms
                 tab.SelectedTab = GetNextPageFromStack(tabPage);
                 RemoveFromPageStack(tabPage);
                 tab.TabPages.Remove(tabPage);
+                this.BeginInvoke(new MethodInvoker(tabPage.Dispose));   //浏览器的事件处理完后释放标签页及其浏览器
                 if (tab.TabPages.Count < 2)
                 {
                     AddTab();
@@ -883,6 +896,7 @@ namespace BrivaTor.Forms
                 tab.SelectedTab = GetNextPageFromStack(tabPage);
                 RemoveFromPageStack(tabPage);
                 tab.TabPages.Remove(tabPage);
+                tabPage.Dispose();                       //释放标签页及其浏览器
             }
             else
             {
@@ -1092,6 +1106,7 @@ namespace BrivaTor.Forms
                 ((BrowserData)tabPage.Tag).Browser.Navigate(BLANK_URL);
                 RemoveFromPageStack(tabPage);
                 tab.TabPages.RemoveAt(0);
+                tabPage.Dispose();                       //释放标签页及其浏览器
             }
             GC.Collect();
             if (tab.TabPages.Count == 2)

@@ -78,6 +78,24 @@ namespace BrivaTor.Tests
             }
         }
 
+        /// <summary>关闭标签页：标签页与其浏览器控件被释放</summary>
+        [Fact]
+        public void ClosedTabAndItsBrowserAreDisposed()
+        {
+            using (fmZennoDorBrowser f = Open(A))
+            {
+                TabControl tab = Field<TabControl>(f, "tab");
+                tab.SelectedIndex = tab.TabPages.Count - 1;   // 末尾的占位页：开一个新标签页
+                Wait(f);
+                TabPage page = tab.SelectedTab;
+                Control browser = page.Controls[0];
+                Field<ToolStripMenuItem>(f, "mCloseThis").PerformClick();
+                Assert.Equal(2, tab.TabPages.Count);
+                Assert.True(page.IsDisposed);
+                Assert.True(browser.IsDisposed);
+            }
+        }
+
         [Fact]
         public void QuickLinkOpensInCurrentTab()
         {
