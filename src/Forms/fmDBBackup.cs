@@ -80,10 +80,6 @@ namespace BrivaTor.Forms
                     {
                         return;
                     }
-
-                    // The old backup is deleted before copying because File.Copy without overwrite
-                    // throws if the target exists; if the copy then fails, the old backup is gone.
-                    File.Delete(Targetfle);
                 }
 
                 label4.Visible = true;
@@ -95,8 +91,9 @@ namespace BrivaTor.Forms
                 this.Enabled = false;
                 Cursor = Cursors.WaitCursor;
 
-                // MyAppDataPath already ends in a separator.
-                File.Copy(MyAppDataPath + "FLDB.mdb", Targetfle);
+                // MyAppDataPath already ends in a separator. An existing backup is overwritten by the
+                // copy itself, not deleted first, so if the copy fails the old backup remains.
+                File.Copy(MyAppDataPath + "FLDB.mdb", Targetfle, true);
 
                 label4.Visible = false;
                 this.Enabled = true;

@@ -718,15 +718,16 @@ namespace BrivaTor.Forms
         {
             try
             {
-                if (e.Button == MouseButtons.Right)
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0)               //列标题（RowIndex 为 -1）不选行、不出菜单
                 {
                     if (this.dgvEstateName.Rows.Count == 0)
                     {
                         return;
                     }
 
-                    // A right click selects the row under the cursor and attaches the "select"
-                    // menu; any other button removes the menu so it does not open.
+                    // A right click on a row selects that row and attaches the "select" menu; any
+                    // other button, or a right click on the column header, removes the menu so it
+                    // does not open.
                     this.dgvEstateName.Rows[e.RowIndex].Selected = true;
                     this.dgvEstateName.CurrentCell = dgvEstateName[0, e.RowIndex];
                     dgvEstateName.ContextMenuStrip = this.contextMenuStrip1;
