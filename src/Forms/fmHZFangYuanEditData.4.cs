@@ -1099,7 +1099,7 @@ namespace BrivaTor.Forms
                 this.Cursor = Cursors.Default;
                 if (strFileNotAddList != string.Empty)
                 {
-                    MessageBox.Show("以下文件不能作为图片添加：" + strFileNotAddList, "添加图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("下列图片无法载入：" + strFileNotAddList, "载入图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception err)

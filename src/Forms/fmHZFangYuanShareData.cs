@@ -1436,7 +1436,7 @@ namespace BrivaTor.Forms
                 this.Cursor = Cursors.Default;
                 if (ErrImage != string.Empty)
                 {
-                    MessageBox.Show("以下文件不能作为图片添加：" + ErrImage, "添加图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("下列图片无法载入：" + ErrImage, "载入图片", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception e1)

@@ -890,7 +890,7 @@ namespace BrivaTor.Forms
             {
                 string strID = tabletNodeLst.Item(i).SelectSingleNode("@ID").Value;
                 string latest = tabletNodeLst.Item(i).SelectSingleNode("@current").Value;
-                if (Convert.ToDouble(latest) < Convert.ToDouble(serverVersion[i]))
+                if (Convert.ToDouble(latest, System.Globalization.CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[i], System.Globalization.CultureInfo.InvariantCulture))   //版本号按 "1.2" 的写法读
                 {
                     return true;
                 }
