@@ -309,6 +309,14 @@ namespace BrivaTor.Forms
         }
 
         /// <summary>
+        /// DataView.RowFilter 的 LIKE 中按原字符匹配：通配符 * % 与方括号放进方括号（单引号由调用者成对）
+        /// </summary>
+        public static string LikeText(string value)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(value, @"[\[\]\*%]", "[$0]");
+        }
+
+        /// <summary>
         /// 处理错误消息
         /// </summary>
         /// <param name="ex"></param>

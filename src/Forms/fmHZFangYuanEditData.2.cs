@@ -851,7 +851,7 @@ namespace BrivaTor.Forms
 					if(txtEstateName.Text.Trim() != string.Empty)
 					{
 						// 单引号成对，LIKE 的通配符与方括号放进方括号，按原字符匹配
-						string TempDataItem = System.Text.RegularExpressions.Regex.Replace(SqlText(txtEstateName.Text.Trim()), @"[\[\]\*%]", "[$0]");
+						string TempDataItem = LikeText(SqlText(txtEstateName.Text.Trim()));
 						string TempDataValue = TempDataItem;
 
 						// Digits are also matched by the initial letter the form uses for them.

@@ -485,7 +485,7 @@ namespace BrivaTor.Forms {
                     dv.RowFilter = "";
 
                     if (txtEstateName.Text.Trim() != string.Empty) {
-                        string strName = System.Text.RegularExpressions.Regex.Replace(txtEstateName.Text.Trim().Replace("'", "''"), @"[\[\]\*%]", "[$0]");   //通配符与方括号按原字符匹配
+                        string strName = LikeText(txtEstateName.Text.Trim().Replace("'", "''"));   //通配符与方括号按原字符匹配
                         string strName1 = strName.Replace("1", "y");
                         strName1 = strName1.Replace("2", "e");
                         strName1 = strName1.Replace("3", "s");

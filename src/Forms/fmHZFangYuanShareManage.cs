@@ -762,7 +762,7 @@ namespace BrivaTor.Forms
                     {
                         #region 匹配的楼盘
 
-                        string s = System.Text.RegularExpressions.Regex.Replace(txtEstateName.Text.Trim(), @"[\[\]\*%]", "[$0]");   //通配符与方括号按原字符匹配
+                        string s = LikeText(txtEstateName.Text.Trim());   //通配符与方括号按原字符匹配
                         string s1 = s.Replace("1", "y");
                         s1 = s1.Replace("2", "e");
                         s1 = s1.Replace("3", "s");
