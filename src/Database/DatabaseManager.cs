@@ -56,14 +56,14 @@ namespace BrivaTor.Database
             ((OleFactory)factory).AddParameter(value);
         }
 
-        private void CreateDatabase()
+        private void CreateFactory()
         {
             factory = new OleFactory();
         }
 
         public void BeginTransaction(bool trans)
         {
-            this.CreateDatabase();
+            this.CreateFactory();
             this.transaction = trans;
             // The connection string must be set before this call; each call makes a new factory,
             // so one instance serves one open-run-close cycle at a time.
