@@ -285,15 +285,12 @@ namespace BrivaTor.Database
         /// <returns></returns>
         public DataTable GetData(string sqlString)
         {
-            DataTable dtResult = new DataTable();
-
             try
             {
                 DataSet ds = new DataSet();
                 this.Query(sqlString, ref ds);
                 // A query with no rows still yields an empty table here, not null.
-                dtResult = ds.Tables[0];
-                return dtResult;
+                return ds.Tables[0];
             }
             catch (System.Exception ex)
             {
@@ -333,9 +330,7 @@ namespace BrivaTor.Database
         {
             try
             {
-                string sqlString = string.Empty;
-
-                sqlString = "select now()";
+                string sqlString = "select now()";
                 DataSet ds = new DataSet();
 
                 this.Query(sqlString, ref ds);

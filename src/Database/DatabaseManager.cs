@@ -113,8 +113,7 @@ namespace BrivaTor.Database
 
         public int Execute()
         {
-            int ret = factory.Execute();
-            return ret;
+            return factory.Execute();
         }
 	}
 }

@@ -147,8 +147,7 @@ namespace BrivaTor.Database
         {
             try
             {
-                string str=send.Send("ZennoDorSoft", 5);
-                return str;
+                return send.Send("ZennoDorSoft", 5);
             }
             catch (System.Exception e)
             {
@@ -581,13 +580,11 @@ namespace BrivaTor.Database
         /// <returns>DataTable </returns>
         public DataTable GetData(string sqlString)
         {
-            DataTable result = new DataTable();
             DataSet ds = new DataSet();
             try
             {
                 Query(sqlString, ref ds);
-                result = ds.Tables[0];
-                return result;
+                return ds.Tables[0];
             }
             catch
             {
@@ -603,9 +600,7 @@ namespace BrivaTor.Database
         {
             try
             {
-                string sql = string.Empty;
-
-                sql = "select getdate()";
+                string sql = "select getdate()";
                 DataSet ds = new DataSet();
                 Query(sql, ref ds);
 
