@@ -305,7 +305,7 @@ namespace BrivaTor.Forms
         /// <returns></returns>
         public static string QuoteStr(string value)
         {
-            return ClientFuncion.QuoteStr(value);
+            return ClientFunction.QuoteStr(value);
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace BrivaTor.Forms
             {
                 if (ex.Message.ToString().StartsWith("房联提示："))
                 {
-                    ClientFuncion.ShowErrorMsg(ex.Message);
+                    ClientFunction.ShowErrorMsg(ex.Message);
                 }
                 else
                 {
@@ -427,7 +427,7 @@ namespace BrivaTor.Forms
         /// </summary>
         public static void ShowCheckErrorMsg(string message)
         {
-            ClientFuncion.ShowCheckErrorMsg(message);
+            ClientFunction.ShowCheckErrorMsg(message);
         }
 
         public void SetRegistValue(string key, object value)

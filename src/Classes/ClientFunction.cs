@@ -5,7 +5,7 @@ namespace BrivaTor
     /// <summary>
     /// 客户端共用函数
     /// </summary>
-    public static class ClientFuncion
+    public static class ClientFunction
     {
         /// <summary>
         /// 单引号加倍，引号由调用方添加
