@@ -37,7 +37,7 @@ namespace BrivaTor
                 System.Reflection.Assembly assembly = Assembly.GetExecutingAssembly(); 
 
                 //查找当前程序
-                prevInstance = RunningInstance1();
+                prevInstance = RunningInstance();
                 if (prevInstance != null)
                 {
                     string value;
@@ -45,7 +45,7 @@ namespace BrivaTor
                     // when hidden to the tray, so a handle saved in the registry is used instead.
                     if (prevInstance.MainWindowHandle.ToString() == "0")
                     {
-                        value = GetRegistValue3("IntPsr");
+                        value = GetUserRegistValue("IntPsr");
                         // A missing or non-numeric value falls back to 0, which gives a null
                         // window handle.
                         if (IsNumber(value) == false)
@@ -233,7 +233,7 @@ namespace BrivaTor
         /// <summary>
         /// 查找有/*Main的进程
         /// </summary>
-        public static Process RunningInstance1()
+        public static Process RunningInstance()
         {
             try
             {
@@ -315,11 +315,11 @@ namespace BrivaTor
             }
         }
 
-        public static string GetRegistValue3(string key)
+        public static string GetUserRegistValue(string key)
         {
             try
             {
-                // Reads the key SetRegistValue3 writes.
+                // Reads the key SetUserRegistValue writes.
                 RegistryKey skey = Registry.CurrentUser.OpenSubKey("Software\\BrivaTor", false);
 
                 if (skey == null) return string.Empty;
@@ -352,7 +352,7 @@ namespace BrivaTor
         }
 
 
-        public static Process RunningInstance2()
+        public static Process CurrentInstance()
         {
             try
             {
@@ -361,7 +361,7 @@ namespace BrivaTor
                 //遍历与当前进程名称相同的进程列表 
                 foreach (Process process in allProcesses)
                 {
-                    // Unlike RunningInstance1, this returns the current process itself when it
+                    // Unlike RunningInstance, this returns the current process itself when it
                     // passes the path and owner checks.
                     if (process.Id == current.Id)
                     {
@@ -404,7 +404,7 @@ namespace BrivaTor
 
         }
 
-        public static void SetRegistValue3(string key, object value)
+        public static void SetUserRegistValue(string key, object value)
         {
             try
             {

@@ -368,7 +368,7 @@ namespace BrivaTor.Forms
             if (this.WindowState != FormWindowState.Maximized)
                 this.WindowState = FormWindowState.Maximized;
 
-            Process running_instance = Program.RunningInstance2();
+            Process running_instance = Program.CurrentInstance();
             if (running_instance != null)
                 Program.HandleRunningInstance(running_instance, 3);
         }
@@ -479,13 +479,13 @@ namespace BrivaTor.Forms
         {
             if (!this.Visible)
             {
-                Process running_instance = Program.RunningInstance2();
+                Process running_instance = Program.CurrentInstance();
                 if (running_instance != null)
                 {
                     string hand1 = running_instance.MainWindowHandle.ToString();
-                    if (Program.GetRegistValue3("IntPsr") != hand1)
+                    if (Program.GetUserRegistValue("IntPsr") != hand1)
                     {
-                        Program.SetRegistValue3("IntPsr", hand1);
+                        Program.SetUserRegistValue("IntPsr", hand1);
                     }
                 }
             }
