@@ -135,8 +135,8 @@ namespace BrivaTor.Forms
             // 
             resources.ApplyResources(this.txtUserName, "txtUserName");
             this.txtUserName.Name = "txtUserName";
-            this.txtUserName.TextChanged += new System.EventHandler(this.txtZongJie_TextChanged);
-            this.txtUserName.Enter += new System.EventHandler(this.txtZongJie_Enter);
+            this.txtUserName.TextChanged += new System.EventHandler(this.txtUserName_TextChanged);
+            this.txtUserName.Enter += new System.EventHandler(this.txtUserName_Enter);
             // 
             // cmbDistrictName
             // 
@@ -635,7 +635,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private void txtZongJie_TextChanged(object sender, EventArgs e)
+        private void txtUserName_TextChanged(object sender, EventArgs e)
         {
             this.btnReg.Enabled = true;
             ChangeControlIme(sender);
@@ -672,7 +672,7 @@ namespace BrivaTor.Forms
         }
 
         /// <summary>“姓名”文本框住进时修改输入法</summary>
-        private void txtZongJie_Enter(object sender, EventArgs e)
+        private void txtUserName_Enter(object sender, EventArgs e)
         {
             ChangeControlIme(sender);
         }
