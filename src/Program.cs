@@ -78,7 +78,7 @@ namespace BrivaTor
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString(), "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -314,7 +314,7 @@ namespace BrivaTor.Forms
             string Sql = string.Empty;
             for (int i = 0; i < lp.Length; i++)
             {
-                string _char = lp.Substring(i, 1).ToString();
+                string _char = lp.Substring(i, 1);
                 // Digits are mapped to the first letter of their Chinese reading. Other characters
                 // are looked up one at a time in the 拼音字典 table.
                 if (IsNumber(_char))

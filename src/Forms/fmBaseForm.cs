@@ -324,7 +324,7 @@ namespace BrivaTor.Forms
         {
             try
             {
-                if (ex.Message.ToString().StartsWith("房联提示："))
+                if (ex.Message.StartsWith("房联提示："))
                 {
                     ClientFunction.ShowErrorMsg(ex.Message);
                 }
@@ -376,7 +376,7 @@ namespace BrivaTor.Forms
             sql += "        FlagDeleted";
             sql += ") VALUES (";
             sql += "        '" + Guid.NewGuid().ToString() + "' ,";
-            sql += "        '" + QuoteStr(ex.Message.ToString()) + "' ,";
+            sql += "        '" + QuoteStr(ex.Message) + "' ,";
             sql += "        '" + QuoteStr(ex.StackTrace.ToString()) + "' ,";
             sql += "        getdate() ,";
             sql += "        '" + BrivaTor.Forms.fmBaseForm.GetClientIP() + "' ,";
@@ -768,8 +768,7 @@ namespace BrivaTor.Forms
         /// <returns></returns>
         public string GetGUID()
         {
-            string guid = System.Guid.NewGuid().ToString();
-            return guid;
+            return System.Guid.NewGuid().ToString();
         }
 
 
