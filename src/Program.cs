@@ -34,7 +34,6 @@ namespace BrivaTor
                 System.Diagnostics.Process prevInstance;                //进程的程序名
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                System.Reflection.Assembly assembly = Assembly.GetExecutingAssembly(); 
 
                 //查找当前程序
                 prevInstance = RunningInstance();
@@ -99,11 +98,9 @@ namespace BrivaTor
         {
             try
             {
-                string IniPat = string.Empty;
                 DataAccess dataAccess = new DataAccess();
                 // The update check runs only when DataExists returns false.
-                bool flag1 = dataAccess.DataExists("select count(*) from 员工信息");
-                if (!flag1)
+                if (!dataAccess.DataExists("select count(*) from 员工信息"))
                 {
                     if (CheckUpdateVersion())
                     {
@@ -160,19 +157,19 @@ namespace BrivaTor
             string[] serverVersion = version.Split(':');
             XmlDocument v_xmld;
             XmlNodeList v_nodeList;
-            int moduleLength;
+            int moduleIndex;
             v_xmld = new XmlDataDocument();
             v_xmld.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
             v_nodeList = v_xmld.SelectNodes("configuration/update/module");
-            for (moduleLength = 0; moduleLength < v_nodeList.Count; moduleLength++)
+            for (moduleIndex = 0; moduleIndex < v_nodeList.Count; moduleIndex++)
             {
-                string _moduleID = v_nodeList.Item(moduleLength).SelectSingleNode("@ID").Value;
-                string _current = v_nodeList.Item(moduleLength).SelectSingleNode("@current").Value;
+                string _moduleID = v_nodeList.Item(moduleIndex).SelectSingleNode("@ID").Value;
+                string _current = v_nodeList.Item(moduleIndex).SelectSingleNode("@current").Value;
                 // A config with more modules than the server sends throws IndexOutOfRange, which
                 // CheckVersion treats as no update. Example: current "1.2" with server "1.3"
                 // returns true.
                 // 版本号按 "1.2" 的写法读，不随区域设置的小数点
-                if (Convert.ToDouble(_current, CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[moduleLength], CultureInfo.InvariantCulture))
+                if (Convert.ToDouble(_current, CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[moduleIndex], CultureInfo.InvariantCulture))
                     return true;
             }
             return false;
@@ -251,8 +248,8 @@ namespace BrivaTor
                         if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
                           process.MainModule.FileName.Replace(".vshost", ""))
                         {
-                            string processname = GetProcessUser(process.Id.ToString());
-                            if (processname == Environment.UserName)
+                            string processUser = GetProcessUser(process.Id.ToString());
+                            if (processUser == Environment.UserName)
                             {
                                 return process;
                             }
@@ -369,8 +366,8 @@ namespace BrivaTor
                         if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
                           current.MainModule.FileName.Replace(".vshost", ""))
                         {
-                            string processname = GetProcessUser(current.Id.ToString());
-                            if (processname == Environment.UserName)
+                            string processUser = GetProcessUser(current.Id.ToString());
+                            if (processUser == Environment.UserName)
                             {
                                 return process;
                             }
