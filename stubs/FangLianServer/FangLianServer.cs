@@ -1,4 +1,4 @@
-// 房联网服务器的替代品：在 127.0.0.1 上接收 SendCommand 的请求（类型 0-5），按 server.md 的规则答复。
+// 房联网服务器的替代品：在 127.0.0.1 上接收 SendCommand 的请求（类型 0-5）并答复。
 // 计费与登录不重做：未注册的键得 -1，已注册但未标记付费的键得 -3；只有进程内调用 MarkPaid 才标记付费。
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // 房联网服务器的替代品：服务器的数据库，存于 SQLite（Mono.Data.Sqlite）。
-// 建 server.md 所述的表（列都为 TEXT，第一列为键），把收到的 T-SQL 做最小的转换后执行，
+// 建程序在服务器上用到的表（列都为 TEXT，第一列为键），把收到的 T-SQL 做最小的转换后执行，
 // 用制表符记录替换同键的行，按路径存取图片，查询结果以带架构的 DataSet XML 答复。
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace FangLian
 {
     public class ServerStore
     {
-        // 表名与列（"_" 为 server.md 未命名的列，按位置命名为 C序号）；带 * 的表第一列为主键
+        // 表名与列（"_" 为未命名的列，按位置命名为 C序号）；带 * 的表第一列为主键
         private static readonly string[] TableDefs =
         {
             "*业主挂牌用户:UserID,UserName,CityName,DistrictName,AreaName,Tel,FixedTel,QQ,EMAIL,Sex,IMG,MoblilePassNum,MessageSendPass,RegPass,ValidDate,LastLoginDate,ModDate,FlagDeleted",
