@@ -34,10 +34,9 @@ namespace BrivaTor
                 System.Diagnostics.Process prevInstance;                //进程的程序名
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                System.Reflection.Assembly assembly = Assembly.GetExecutingAssembly(); 
 
                 //查找当前程序
-                prevInstance = RunningInstance1();
+                prevInstance = RunningInstance();
                 if (prevInstance != null)
                 {
                     string value;
@@ -45,7 +44,7 @@ namespace BrivaTor
                     // when hidden to the tray, so a handle saved in the registry is used instead.
                     if (prevInstance.MainWindowHandle.ToString() == "0")
                     {
-                        value = GetRegistValue3("IntPsr");
+                        value = GetUserRegistValue("IntPsr");
                         // A missing or non-numeric value falls back to 0, which gives a null
                         // window handle.
                         if (IsNumber(value) == false)
@@ -78,7 +77,7 @@ namespace BrivaTor
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString(), "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -99,11 +98,9 @@ namespace BrivaTor
         {
             try
             {
-                string IniPat = string.Empty;
                 DataAccess dataAccess = new DataAccess();
                 // The update check runs only when DataExists returns false.
-                bool flag1 = dataAccess.DataExists("select count(*) from 员工信息");
-                if (!flag1)
+                if (!dataAccess.DataExists("select count(*) from 员工信息"))
                 {
                     if (CheckUpdateVersion())
                     {
@@ -160,19 +157,19 @@ namespace BrivaTor
             string[] serverVersion = version.Split(':');
             XmlDocument v_xmld;
             XmlNodeList v_nodeList;
-            int moduleLength;
+            int moduleIndex;
             v_xmld = new XmlDataDocument();
             v_xmld.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
             v_nodeList = v_xmld.SelectNodes("configuration/update/module");
-            for (moduleLength = 0; moduleLength < v_nodeList.Count; moduleLength++)
+            for (moduleIndex = 0; moduleIndex < v_nodeList.Count; moduleIndex++)
             {
-                string _moduleID = v_nodeList.Item(moduleLength).SelectSingleNode("@ID").Value;
-                string _current = v_nodeList.Item(moduleLength).SelectSingleNode("@current").Value;
+                string _moduleID = v_nodeList.Item(moduleIndex).SelectSingleNode("@ID").Value;
+                string _current = v_nodeList.Item(moduleIndex).SelectSingleNode("@current").Value;
                 // A config with more modules than the server sends throws IndexOutOfRange, which
                 // CheckVersion treats as no update. Example: current "1.2" with server "1.3"
                 // returns true.
                 // 版本号按 "1.2" 的写法读，不随区域设置的小数点
-                if (Convert.ToDouble(_current, CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[moduleLength], CultureInfo.InvariantCulture))
+                if (Convert.ToDouble(_current, CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[moduleIndex], CultureInfo.InvariantCulture))
                     return true;
             }
             return false;
@@ -233,7 +230,7 @@ namespace BrivaTor
         /// <summary>
         /// 查找有/*Main的进程
         /// </summary>
-        public static Process RunningInstance1()
+        public static Process RunningInstance()
         {
             try
             {
@@ -251,8 +248,8 @@ namespace BrivaTor
                         if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
                           process.MainModule.FileName.Replace(".vshost", ""))
                         {
-                            string processname = GetProcessUser(process.Id.ToString());
-                            if (processname == Environment.UserName)
+                            string processUser = GetProcessUser(process.Id.ToString());
+                            if (processUser == Environment.UserName)
                             {
                                 return process;
                             }
@@ -315,11 +312,11 @@ namespace BrivaTor
             }
         }
 
-        public static string GetRegistValue3(string key)
+        public static string GetUserRegistValue(string key)
         {
             try
             {
-                // Reads the key SetRegistValue3 writes.
+                // Reads the key SetUserRegistValue writes.
                 RegistryKey skey = Registry.CurrentUser.OpenSubKey("Software\\BrivaTor", false);
 
                 if (skey == null) return string.Empty;
@@ -352,7 +349,7 @@ namespace BrivaTor
         }
 
 
-        public static Process RunningInstance2()
+        public static Process CurrentInstance()
         {
             try
             {
@@ -361,7 +358,7 @@ namespace BrivaTor
                 //遍历与当前进程名称相同的进程列表 
                 foreach (Process process in allProcesses)
                 {
-                    // Unlike RunningInstance1, this returns the current process itself when it
+                    // Unlike RunningInstance, this returns the current process itself when it
                     // passes the path and owner checks.
                     if (process.Id == current.Id)
                     {
@@ -369,8 +366,8 @@ namespace BrivaTor
                         if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
                           current.MainModule.FileName.Replace(".vshost", ""))
                         {
-                            string processname = GetProcessUser(current.Id.ToString());
-                            if (processname == Environment.UserName)
+                            string processUser = GetProcessUser(current.Id.ToString());
+                            if (processUser == Environment.UserName)
                             {
                                 return process;
                             }
@@ -404,7 +401,7 @@ namespace BrivaTor
 
         }
 
-        public static void SetRegistValue3(string key, object value)
+        public static void SetUserRegistValue(string key, object value)
         {
             try
             {

@@ -135,8 +135,8 @@ namespace BrivaTor.Forms
             // 
             resources.ApplyResources(this.txtUserName, "txtUserName");
             this.txtUserName.Name = "txtUserName";
-            this.txtUserName.TextChanged += new System.EventHandler(this.txtZongJie_TextChanged);
-            this.txtUserName.Enter += new System.EventHandler(this.txtZongJie_Enter);
+            this.txtUserName.TextChanged += new System.EventHandler(this.txtUserName_TextChanged);
+            this.txtUserName.Enter += new System.EventHandler(this.txtUserName_Enter);
             // 
             // cmbDistrictName
             // 
@@ -314,7 +314,7 @@ namespace BrivaTor.Forms
             string Sql = string.Empty;
             for (int i = 0; i < lp.Length; i++)
             {
-                string _char = lp.Substring(i, 1).ToString();
+                string _char = lp.Substring(i, 1);
                 // Digits are mapped to the first letter of their Chinese reading. Other characters
                 // are looked up one at a time in the 拼音字典 table.
                 if (IsNumber(_char))
@@ -635,7 +635,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private void txtZongJie_TextChanged(object sender, EventArgs e)
+        private void txtUserName_TextChanged(object sender, EventArgs e)
         {
             this.btnReg.Enabled = true;
             ChangeControlIme(sender);
@@ -672,7 +672,7 @@ namespace BrivaTor.Forms
         }
 
         /// <summary>“姓名”文本框住进时修改输入法</summary>
-        private void txtZongJie_Enter(object sender, EventArgs e)
+        private void txtUserName_Enter(object sender, EventArgs e)
         {
             ChangeControlIme(sender);
         }

@@ -305,7 +305,7 @@ namespace BrivaTor.Forms
         /// <returns></returns>
         public static string QuoteStr(string value)
         {
-            return ClientFuncion.QuoteStr(value);
+            return ClientFunction.QuoteStr(value);
         }
 
         /// <summary>
@@ -324,9 +324,9 @@ namespace BrivaTor.Forms
         {
             try
             {
-                if (ex.Message.ToString().StartsWith("房联提示："))
+                if (ex.Message.StartsWith("房联提示："))
                 {
-                    ClientFuncion.ShowErrorMsg(ex.Message);
+                    ClientFunction.ShowErrorMsg(ex.Message);
                 }
                 else
                 {
@@ -376,7 +376,7 @@ namespace BrivaTor.Forms
             sql += "        FlagDeleted";
             sql += ") VALUES (";
             sql += "        '" + Guid.NewGuid().ToString() + "' ,";
-            sql += "        '" + QuoteStr(ex.Message.ToString()) + "' ,";
+            sql += "        '" + QuoteStr(ex.Message) + "' ,";
             sql += "        '" + QuoteStr(ex.StackTrace.ToString()) + "' ,";
             sql += "        getdate() ,";
             sql += "        '" + BrivaTor.Forms.fmBaseForm.GetClientIP() + "' ,";
@@ -427,7 +427,7 @@ namespace BrivaTor.Forms
         /// </summary>
         public static void ShowCheckErrorMsg(string message)
         {
-            ClientFuncion.ShowCheckErrorMsg(message);
+            ClientFunction.ShowCheckErrorMsg(message);
         }
 
         public void SetRegistValue(string key, object value)
@@ -768,8 +768,7 @@ namespace BrivaTor.Forms
         /// <returns></returns>
         public string GetGUID()
         {
-            string guid = System.Guid.NewGuid().ToString();
-            return guid;
+            return System.Guid.NewGuid().ToString();
         }
 
 
