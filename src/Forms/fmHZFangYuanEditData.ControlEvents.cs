@@ -222,7 +222,7 @@ namespace BrivaTor.Forms
                 // Quotes are doubled to escape them inside the SQL literal. The match is on the
                 // trimmed estate name, the selected area's ID, and rows not flagged deleted.
                 cmdText += "  WHERE EstateName = '" + this.txtEstateName.Text.Trim().Replace("'", "''") + "' AND FlagDeleted = 0";
-                cmdText += "    AND AreaID = '" + GetCmbID(this.cmbArea.Text.ToString().Trim()).Replace("'", "''") + "'";
+                cmdText += "    AND AreaID = '" + GetCmbID(this.cmbArea.Text.Trim()).Replace("'", "''") + "'";
                 DataTable dt = da.GetData(cmdText);
                 // The first matching EstateID is used. An empty ID means the estate does not exist
                 // yet, so the create dialog is opened instead of the edit dialog.

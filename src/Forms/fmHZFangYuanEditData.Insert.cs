@@ -838,7 +838,7 @@ namespace BrivaTor.Forms
 						strSQL = strSQL + "  AND DistrictName = '" + QuoteStr(cmbDistrictName.Text.Trim()) + "'";
 						if(cmbArea.Text.Trim() != string.Empty)
 						{
-							strSQL = strSQL + " AND AreaID = '" + QuoteStr(GetCmbID(cmbArea.Text.ToString().Trim())) + "'";
+							strSQL = strSQL + " AND AreaID = '" + QuoteStr(GetCmbID(cmbArea.Text.Trim())) + "'";
 						}
 						strSQL += " ORDER BY EstateName ";					
 						dtEstateName = da.GetData(strSQL);

@@ -212,7 +212,7 @@ namespace BrivaTor.Forms {
                 strSql = strSql + " AND tb1.RoomNo LIKE '" + txtAddress.Text.Trim().Replace("'", "''") + "'";
             }
             if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限" && cmbArea.Tag != null && cmbArea.Tag.ToString() != string.Empty) {
-                string[] strArr = cmbArea.Text.ToString().Split(',');
+                string[] strArr = cmbArea.Text.Split(',');
                 string AreaID = string.Empty;
                 for (int i = 0; i < strArr.Length; i++) {
                     if (AreaID != string.Empty) { AreaID = AreaID + ","; }

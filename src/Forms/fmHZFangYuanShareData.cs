@@ -650,7 +650,7 @@ namespace BrivaTor.Forms
             strSQL += "       '" + QuoteStr(cmbRoomName.Text.Trim()) + "'\t";
             strSQL += "       0" + txtRoomSquare.Text.Trim() + "\t";
             strSQL += "       0" + txtRentPrice.Text.Trim() + "\t";
-            strSQL += "      '" + QuoteStr(this.cmbType.Text.ToString()) + "'\t";
+            strSQL += "      '" + QuoteStr(this.cmbType.Text) + "'\t";
             if (cmbMoney.Text == "元/天")
             {
                 strSQL += "        1 \t";
@@ -679,9 +679,9 @@ namespace BrivaTor.Forms
             {
                 strSQL += "   null\t";
             }
-            strSQL += "      '" + QuoteStr(this.cmbPropertyOccupy.Text.ToString()) + "'\t";
-            strSQL += "      '" + QuoteStr(this.txtOccupyRemark.Text.ToString()) + "'\t";
-            strSQL += "      '" + QuoteStr(this.txtRemark.Text.ToString()) + "'\t";
+            strSQL += "      '" + QuoteStr(this.cmbPropertyOccupy.Text) + "'\t";
+            strSQL += "      '" + QuoteStr(this.txtOccupyRemark.Text) + "'\t";
+            strSQL += "      '" + QuoteStr(this.txtRemark.Text) + "'\t";
             strSQL += "       ''\t";
             strSQL += "       ''\t";
             strSQL += "       ''\t";

@@ -212,7 +212,7 @@ namespace BrivaTor.Forms
                 //===============================================================================
                 if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限" && cmbArea.Tag != null && cmbArea.Tag.ToString() != string.Empty)
                 {
-                    string sAreaName = cmbArea.Text.ToString() ;
+                    string sAreaName = cmbArea.Text;
                     string[] sArray = sAreaName.Split(',');
                     string s = string.Empty;
                     for (int i = 0; i < sArray.Length; i++)
