@@ -1252,7 +1252,7 @@ namespace BrivaTor.Forms {
                         string strSqlUpPass = "update 业主挂牌用户 set  MoblilePassNum = '1' ,ModDate=getdate() "
                                    + " where UserID ='" + SqlLiteral(GetRegistValue("REGKEY")) + "' AND FlagDeleted=0 ";
                         daNet.ExecuteSQL(strSqlUpPass);
-                        UpateUserNetData();
+                        UpdateUserNetData();
                         CurrentSysInfo.MoblilePass = "1";
                     }
                     if (dgvData.SelectedRows[0].Cells["NetShared"].Value.ToString().Trim().ToUpper() == "FALSE" && dgvData.SelectedRows[0].Cells["CheckOutDate"].Value.ToString().Trim() != "随时入住") {
@@ -1298,7 +1298,7 @@ namespace BrivaTor.Forms {
             }
         }
 
-        private void UpateUserNetData() {
+        private void UpdateUserNetData() {
             string strSql = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户");
 

@@ -477,7 +477,7 @@ namespace BrivaTor.Forms
 
                 UpdateNetImages(this.RoomID, lf);
 
-                UpateUserNetData();
+                UpdateUserNetData();
 
                 DataIsChange = false;
 
@@ -501,7 +501,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private void UpateUserNetData()
+        private void UpdateUserNetData()
         {
             string strSQL = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户 where NetUpdated=true");

@@ -451,7 +451,7 @@ namespace BrivaTor.Forms
                 Application.DoEvents();
                 this.Cursor = Cursors.WaitCursor;
                 daNet.TestDBConn();
-                UpateUserNetData();
+                UpdateUserNetData();
                 UpdateNetData();
                 UpdateNetImages();
                 f2.Close();
@@ -470,7 +470,7 @@ namespace BrivaTor.Forms
         }
 
         #region 更新用户的联网数据
-        private void UpateUserNetData()
+        private void UpdateUserNetData()
         {
             string strSQL = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户 where NetUpdated=true");
