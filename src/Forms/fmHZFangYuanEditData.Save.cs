@@ -248,7 +248,7 @@ namespace BrivaTor.Forms
             string sSQLNET = "";
             for (int i = 0; i < netdt.Rows.Count; i++)
             {
-                sSQLNET += GetNetData(netdt.Rows[i]) + ((char)0);
+                sSQLNET += GetNetRoomData(netdt.Rows[i]) + ((char)0);
             }
             sSQL = " SELECT *";
             sSQL += " FROM";
@@ -257,7 +257,7 @@ namespace BrivaTor.Forms
             netdt = this.da.GetData(sSQL);
             for (int i = 0; i < netdt.Rows.Count; i++)
             {
-                sSQLNET += GetNetData1(netdt.Rows[i]) + ((char)0);
+                sSQLNET += GetNetPropertyData(netdt.Rows[i]) + ((char)0);
             }
             if (sSQLNET != "")
             {
@@ -271,7 +271,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private string GetNetData(DataRow dr)
+        private string GetNetRoomData(DataRow dr)
         {
             string sSQLNet = "业主挂牌单间表" + "\t";
             sSQLNet += "       '" + this.RoomID + "'" + "\t";
@@ -313,7 +313,7 @@ namespace BrivaTor.Forms
             return sSQLNet;
         }
 
-        private string GetNetData1(DataRow dr)
+        private string GetNetPropertyData(DataRow dr)
         {
             string sSQLNet = "业主挂牌房源表" + "\t";
             sSQLNet += "      '" + this.PropertyID + "'" + "\t";

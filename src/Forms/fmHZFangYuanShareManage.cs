@@ -512,7 +512,7 @@ namespace BrivaTor.Forms
             string sql = String.Empty;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                sql += GetNetData(dt.Rows[i]) + '\0';
+                sql += GetNetRoomData(dt.Rows[i]) + '\0';
             }
             strSQL = " SELECT *";
             strSQL += " FROM";
@@ -521,7 +521,7 @@ namespace BrivaTor.Forms
             dt = da.GetData(strSQL);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                sql += GetNetData1(dt.Rows[i]) + '\0';
+                sql += GetNetPropertyData(dt.Rows[i]) + '\0';
             }
             if (sql != string.Empty)
             {
@@ -535,7 +535,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private string GetNetData(DataRow dr)
+        private string GetNetRoomData(DataRow dr)
         {
             string sql = "业主挂牌单间表\t";
             sql += "       '" + SqlText(dr["RoomID"].ToString().Trim()) + "'\t";
@@ -575,7 +575,7 @@ namespace BrivaTor.Forms
             sql += "      0\t0\t0\t1\tgetdate()\t0\tnull\tnull";
             return sql;
         }
-        private string GetNetData1(DataRow dr)
+        private string GetNetPropertyData(DataRow dr)
         {
             string sql = "业主挂牌房源表\t";
             sql += "      '" + SqlText(dr["PropertyID"].ToString().Trim()) + "'\t";
