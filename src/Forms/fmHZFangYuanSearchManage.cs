@@ -45,7 +45,7 @@ namespace BrivaTor.Forms {
 
                 InitCmbPrice();
 
-                InitDataGridView1();
+                InitDataGridViewData();
             } catch (Exception ex) {
                 ShowErrorMsg(ex);
             }
@@ -857,7 +857,7 @@ namespace BrivaTor.Forms {
             dgvEstateName.Visible = false;
         }
 
-        private void InitDataGridView1() {
+        private void InitDataGridViewData() {
             int width = Screen.PrimaryScreen.WorkingArea.Width;
             if (width > 1024) {
                 int wid = 0;

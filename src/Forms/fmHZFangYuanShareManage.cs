@@ -323,7 +323,7 @@ namespace BrivaTor.Forms
                 InitArea();
                 InitDataGridViewEstateName();
 
-                InitDataGridView1();
+                InitDataGridViewData();
  
             }
             catch (Exception ex)
@@ -1381,9 +1381,9 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        #region InitDataGridView1
+        #region InitDataGridViewData
 
-        private void InitDataGridView1()
+        private void InitDataGridViewData()
         {
             int width = Screen.PrimaryScreen.WorkingArea.Width;
 
