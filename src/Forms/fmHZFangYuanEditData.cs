@@ -722,7 +722,7 @@ namespace BrivaTor.Forms
             
             //楼层情况
             cmbRoomFloor.Items.Clear();
-            cmbRoomFloor.DataGridViewDataSource = da.GetData(getCmbSQL1("PropertyFloor"));
+            cmbRoomFloor.DataGridViewDataSource = da.GetData(getGridCmbSQL("PropertyFloor"));
 
             //付款方式
             cmbPropertyBuy.Items.Clear();
@@ -730,11 +730,11 @@ namespace BrivaTor.Forms
 
             //家用电器
             cmbdgvRoomAppliances.Items.Clear();
-            cmbdgvRoomAppliances.DataGridViewDataSource = da.GetData(getCmbSQL1("PropertyElectric"));
+            cmbdgvRoomAppliances.DataGridViewDataSource = da.GetData(getGridCmbSQL("PropertyElectric"));
 
             //家具设施
             cmbdgvRoomFurniture.Items.Clear();
-            cmbdgvRoomFurniture.DataGridViewDataSource = da.GetData(getCmbSQL1("RoomFurniture"));
+            cmbdgvRoomFurniture.DataGridViewDataSource = da.GetData(getGridCmbSQL("RoomFurniture"));
 
             //使用状况
             cmbPropertyOccupy.Items.Clear();
@@ -751,7 +751,7 @@ namespace BrivaTor.Forms
         /// Builds a two-column query for grid-style lists, with Name and ID both taken from
         /// trim(ItemValue), in dictionary ItemNo order.
         /// </summary>
-        private String getCmbSQL1(string key)
+        private String getGridCmbSQL(string key)
         {
             string sql = "SELECT";
             sql += "        trim(ItemValue) as Name,";

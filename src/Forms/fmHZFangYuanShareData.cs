@@ -144,7 +144,7 @@ namespace BrivaTor.Forms
         {
         }
 
-        private string getCmbSQL1(string key)
+        private string getGridCmbSQL(string key)
         {
             string strSQL;
             strSQL = "SELECT";
