@@ -26,8 +26,8 @@ namespace BrivaTor.Forms
 
 		#region 修改与非修改时　是否备份
 								
-		private string ExitPropertyID = string.Empty;
-		private string ExitRoomID = string.Empty;
+		private string ExistPropertyID = string.Empty;
+		private string ExistRoomID = string.Empty;
 		
 		#endregion
 		#region 图片文件要处理的代码
@@ -74,24 +74,24 @@ namespace BrivaTor.Forms
 			strSQL = strSQL +"  AND TB1.Address = '" + QuoteStr(txtAddress.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.EstateName = '" + QuoteStr(txtEstateName.Text.Trim()) +"' AND TB1.FlagDeleted = 0 ";
 			strSQL = strSQL +"  AND TB1.FlagDeleted =0 ";
-			bool Exit = false;
+			bool Exist = false;
 			DataTable dt = da.GetData(strSQL);
 			// A single matching row means a duplicate. Zero or several matches are not treated as
 			// duplicates.
 			if( OperateType == "新增"  && dt.Rows.Count == 1)
 			{
-				ExitPropertyID = dt.Rows[0]["PropertyID"].ToString();
-				Exit = true;
+				ExistPropertyID = dt.Rows[0]["PropertyID"].ToString();
+				Exist = true;
 			}
 			// When editing, a match is a duplicate only if it is a different listing from the one
 			// being edited.
 			if( OperateType == "修改" && dt.Rows.Count == 1 
 			    && dt.Rows[0]["PropertyID"].ToString() != PropertyID)
 			{
-				ExitPropertyID = dt.Rows[0]["PropertyID"].ToString();
-				Exit = true;
+				ExistPropertyID = dt.Rows[0]["PropertyID"].ToString();
+				Exist = true;
 			}
-			if(Exit && MessageBox.Show("此房源的基本情况已经存在，是否调出其数据进行房间的新增？","保存",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
+			if(Exist && MessageBox.Show("此房源的基本情况已经存在，是否调出其数据进行房间的新增？","保存",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// 20080820 检查 挂牌房源表 是否已经读取到 dgv 中
 				bool FindDgv = false;
@@ -99,7 +99,7 @@ namespace BrivaTor.Forms
 				{
 					for(int iRowIndex = 0;iRowIndex < dgv.Rows.Count;iRowIndex++)
 					{
-						if(dgv.Rows[iRowIndex].Cells["PropertyID"].Value.ToString().Trim() == ExitPropertyID)
+						if(dgv.Rows[iRowIndex].Cells["PropertyID"].Value.ToString().Trim() == ExistPropertyID)
 						{
 							dgv.Rows[iRowIndex].Selected = true;
 							dgv.CurrentCell = dgv[0,iRowIndex];
@@ -118,11 +118,11 @@ namespace BrivaTor.Forms
 				// SaveInsert writes only the room row and reuses PropertyID.
 				OperateType = "新增";
 				FY = false;
-				PropertyID = ExitPropertyID;
+				PropertyID = ExistPropertyID;
 				// Reloads the form so it shows the existing listing instead of the typed values.
 				fmEditData_Load(null,null);
 			}
-			return Exit;
+			return Exist;
 		}
 		
 		private bool CheckSameRoom()
@@ -149,22 +149,22 @@ namespace BrivaTor.Forms
 			strSQL = strSQL +"  AND TB2.RoomName = '" + QuoteStr(cmbRoomName.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.EstateName = '" + QuoteStr(txtEstateName.Text.Trim()) +"' AND TB1.FlagDeleted = 0 ";
 			strSQL = strSQL +"  AND TB1.FlagDeleted =0 AND TB2.FlagDeleted =0 ";
-			bool Exit = false;
+			bool Exist = false;
 			DataTable dt = da.GetData(strSQL);
 			if( OperateType == "新增"  && dt.Rows.Count == 1)
 			{
-				ExitPropertyID = dt.Rows[0]["PropertyID"].ToString();
-				ExitRoomID = dt.Rows[0]["RoomID"].ToString();
-				Exit = true;
+				ExistPropertyID = dt.Rows[0]["PropertyID"].ToString();
+				ExistRoomID = dt.Rows[0]["RoomID"].ToString();
+				Exist = true;
 			}
 			if( OperateType == "修改" && dt.Rows.Count == 1 
 			    && dt.Rows[0]["RoomID"].ToString() != RoomID)
 			{
-				ExitPropertyID = dt.Rows[0]["PropertyID"].ToString();
-				ExitRoomID = dt.Rows[0]["RoomID"].ToString();
-				Exit = true;
+				ExistPropertyID = dt.Rows[0]["PropertyID"].ToString();
+				ExistRoomID = dt.Rows[0]["RoomID"].ToString();
+				Exist = true;
 			}
-			if(Exit && MessageBox.Show("此房间已经存在，是否调出其数据进行修改？","保存",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
+			if(Exist && MessageBox.Show("此房间已经存在，是否调出其数据进行修改？","保存",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// 20080820 检查 挂牌房源表 是否已经读取到 dgv 中
 				bool FindDgv = false;
@@ -172,7 +172,7 @@ namespace BrivaTor.Forms
 				{
 					for(int iRowIndex = 0;iRowIndex < dgv.Rows.Count;iRowIndex++)
 					{
-						if(dgv.Rows[iRowIndex].Cells["RoomID"].Value.ToString().Trim() == ExitRoomID)
+						if(dgv.Rows[iRowIndex].Cells["RoomID"].Value.ToString().Trim() == ExistRoomID)
 						{
 							dgv.Rows[iRowIndex].Selected = true;
 							dgv.CurrentCell = dgv[0,iRowIndex];
@@ -188,11 +188,11 @@ namespace BrivaTor.Forms
 				// Switches to editing the existing room, so its RoomID is kept when the form
 				// reloads.
 				OperateType = "修改";
-				PropertyID = ExitPropertyID;
-				RoomID = ExitRoomID;
+				PropertyID = ExistPropertyID;
+				RoomID = ExistRoomID;
 				fmEditData_Load(null,null);
 			}
-			return Exit;
+			return Exist;
 		}
 		/// <summary>
 		/// 获取拼音

@@ -23,8 +23,8 @@ namespace BrivaTor.Forms
         public string RoomID = string.Empty;
         public string EstateID = string.Empty;
         public string bakEstateID = string.Empty;
-        private string ExitPropertyID = string.Empty;
-        private string ExitRoomID = string.Empty;
+        private string ExistPropertyID = string.Empty;
+        private string ExistRoomID = string.Empty;
 
         /// <summary>
         /// 进入更改状态，图片不变
