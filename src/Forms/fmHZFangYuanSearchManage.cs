@@ -345,10 +345,7 @@ namespace BrivaTor.Forms {
 
                 this.Cursor = Cursors.WaitCursor;
 
-                string strSQL = string.Empty;
-                strSQL = GetStrSQLZennoDor();
-
-                dt = da.GetData(strSQL);
+                dt = da.GetData(GetStrSQLZennoDor());
 
                 dgvData.AutoGenerateColumns = false;
                 dgvData.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);

@@ -367,10 +367,7 @@ namespace BrivaTor.Forms
                 f2.ChangeLabel("正在读取[展示的房源数据]，请稍后．．．");
                 Application.DoEvents();
                 this.Cursor = Cursors.WaitCursor;
-                string strSQL = string.Empty;
-                
-                strSQL = GetStrSQLZennoDor();
-                dt = da.GetData(strSQL);
+                dt = da.GetData(GetStrSQLZennoDor());
 
                 dgvData.AutoGenerateColumns = false;
 
