@@ -45,7 +45,7 @@ namespace BrivaTor.Forms {
 
                 InitCmbPrice();
 
-                InitDataGridView1();
+                InitDataGridViewData();
             } catch (Exception ex) {
                 ShowErrorMsg(ex);
             }
@@ -212,7 +212,7 @@ namespace BrivaTor.Forms {
                 strSql = strSql + " AND tb1.RoomNo LIKE '" + txtAddress.Text.Trim().Replace("'", "''") + "'";
             }
             if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限" && cmbArea.Tag != null && cmbArea.Tag.ToString() != string.Empty) {
-                string[] strArr = cmbArea.Text.ToString().Split(',');
+                string[] strArr = cmbArea.Text.Split(',');
                 string AreaID = string.Empty;
                 for (int i = 0; i < strArr.Length; i++) {
                     if (AreaID != string.Empty) { AreaID = AreaID + ","; }
@@ -345,10 +345,7 @@ namespace BrivaTor.Forms {
 
                 this.Cursor = Cursors.WaitCursor;
 
-                string strSQL = string.Empty;
-                strSQL = GetStrSQLZennoDor();
-
-                dt = da.GetData(strSQL);
+                dt = da.GetData(GetStrSQLZennoDor());
 
                 dgvData.AutoGenerateColumns = false;
                 dgvData.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);
@@ -857,7 +854,7 @@ namespace BrivaTor.Forms {
             dgvEstateName.Visible = false;
         }
 
-        private void InitDataGridView1() {
+        private void InitDataGridViewData() {
             int width = Screen.PrimaryScreen.WorkingArea.Width;
             if (width > 1024) {
                 int wid = 0;
@@ -1252,7 +1249,7 @@ namespace BrivaTor.Forms {
                         string strSqlUpPass = "update 业主挂牌用户 set  MoblilePassNum = '1' ,ModDate=getdate() "
                                    + " where UserID ='" + SqlLiteral(GetRegistValue("REGKEY")) + "' AND FlagDeleted=0 ";
                         daNet.ExecuteSQL(strSqlUpPass);
-                        UpateUserNetData();
+                        UpdateUserNetData();
                         CurrentSysInfo.MoblilePass = "1";
                     }
                     if (dgvData.SelectedRows[0].Cells["NetShared"].Value.ToString().Trim().ToUpper() == "FALSE" && dgvData.SelectedRows[0].Cells["CheckOutDate"].Value.ToString().Trim() != "随时入住") {
@@ -1298,7 +1295,7 @@ namespace BrivaTor.Forms {
             }
         }
 
-        private void UpateUserNetData() {
+        private void UpdateUserNetData() {
             string strSql = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户");
 

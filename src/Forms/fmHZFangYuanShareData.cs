@@ -23,8 +23,8 @@ namespace BrivaTor.Forms
         public string RoomID = string.Empty;
         public string EstateID = string.Empty;
         public string bakEstateID = string.Empty;
-        private string ExitPropertyID = string.Empty;
-        private string ExitRoomID = string.Empty;
+        private string ExistPropertyID = string.Empty;
+        private string ExistRoomID = string.Empty;
 
         /// <summary>
         /// 进入更改状态，图片不变
@@ -144,7 +144,7 @@ namespace BrivaTor.Forms
         {
         }
 
-        private string getCmbSQL1(string key)
+        private string getGridCmbSQL(string key)
         {
             string strSQL;
             strSQL = "SELECT";
@@ -477,7 +477,7 @@ namespace BrivaTor.Forms
 
                 UpdateNetImages(this.RoomID, lf);
 
-                UpateUserNetData();
+                UpdateUserNetData();
 
                 DataIsChange = false;
 
@@ -501,7 +501,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private void UpateUserNetData()
+        private void UpdateUserNetData()
         {
             string strSQL = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户 where NetUpdated=true");
@@ -650,7 +650,7 @@ namespace BrivaTor.Forms
             strSQL += "       '" + QuoteStr(cmbRoomName.Text.Trim()) + "'\t";
             strSQL += "       0" + txtRoomSquare.Text.Trim() + "\t";
             strSQL += "       0" + txtRentPrice.Text.Trim() + "\t";
-            strSQL += "      '" + QuoteStr(this.cmbType.Text.ToString()) + "'\t";
+            strSQL += "      '" + QuoteStr(this.cmbType.Text) + "'\t";
             if (cmbMoney.Text == "元/天")
             {
                 strSQL += "        1 \t";
@@ -679,9 +679,9 @@ namespace BrivaTor.Forms
             {
                 strSQL += "   null\t";
             }
-            strSQL += "      '" + QuoteStr(this.cmbPropertyOccupy.Text.ToString()) + "'\t";
-            strSQL += "      '" + QuoteStr(this.txtOccupyRemark.Text.ToString()) + "'\t";
-            strSQL += "      '" + QuoteStr(this.txtRemark.Text.ToString()) + "'\t";
+            strSQL += "      '" + QuoteStr(this.cmbPropertyOccupy.Text) + "'\t";
+            strSQL += "      '" + QuoteStr(this.txtOccupyRemark.Text) + "'\t";
+            strSQL += "      '" + QuoteStr(this.txtRemark.Text) + "'\t";
             strSQL += "       ''\t";
             strSQL += "       ''\t";
             strSQL += "       ''\t";

@@ -212,7 +212,7 @@ namespace BrivaTor.Forms
                 //===============================================================================
                 if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限" && cmbArea.Tag != null && cmbArea.Tag.ToString() != string.Empty)
                 {
-                    string sAreaName = cmbArea.Text.ToString() ;
+                    string sAreaName = cmbArea.Text;
                     string[] sArray = sAreaName.Split(',');
                     string s = string.Empty;
                     for (int i = 0; i < sArray.Length; i++)
@@ -323,7 +323,7 @@ namespace BrivaTor.Forms
                 InitArea();
                 InitDataGridViewEstateName();
 
-                InitDataGridView1();
+                InitDataGridViewData();
  
             }
             catch (Exception ex)
@@ -367,10 +367,7 @@ namespace BrivaTor.Forms
                 f2.ChangeLabel("正在读取[展示的房源数据]，请稍后．．．");
                 Application.DoEvents();
                 this.Cursor = Cursors.WaitCursor;
-                string strSQL = string.Empty;
-                
-                strSQL = GetStrSQLZennoDor();
-                dt = da.GetData(strSQL);
+                dt = da.GetData(GetStrSQLZennoDor());
 
                 dgvData.AutoGenerateColumns = false;
 
@@ -451,7 +448,7 @@ namespace BrivaTor.Forms
                 Application.DoEvents();
                 this.Cursor = Cursors.WaitCursor;
                 daNet.TestDBConn();
-                UpateUserNetData();
+                UpdateUserNetData();
                 UpdateNetData();
                 UpdateNetImages();
                 f2.Close();
@@ -470,7 +467,7 @@ namespace BrivaTor.Forms
         }
 
         #region 更新用户的联网数据
-        private void UpateUserNetData()
+        private void UpdateUserNetData()
         {
             string strSQL = string.Empty;
             DataTable dt = da.GetData("select * from 业主挂牌用户 where NetUpdated=true");
@@ -512,7 +509,7 @@ namespace BrivaTor.Forms
             string sql = String.Empty;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                sql += GetNetData(dt.Rows[i]) + '\0';
+                sql += GetNetRoomData(dt.Rows[i]) + '\0';
             }
             strSQL = " SELECT *";
             strSQL += " FROM";
@@ -521,7 +518,7 @@ namespace BrivaTor.Forms
             dt = da.GetData(strSQL);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                sql += GetNetData1(dt.Rows[i]) + '\0';
+                sql += GetNetPropertyData(dt.Rows[i]) + '\0';
             }
             if (sql != string.Empty)
             {
@@ -535,7 +532,7 @@ namespace BrivaTor.Forms
             }
         }
 
-        private string GetNetData(DataRow dr)
+        private string GetNetRoomData(DataRow dr)
         {
             string sql = "业主挂牌单间表\t";
             sql += "       '" + SqlText(dr["RoomID"].ToString().Trim()) + "'\t";
@@ -575,7 +572,7 @@ namespace BrivaTor.Forms
             sql += "      0\t0\t0\t1\tgetdate()\t0\tnull\tnull";
             return sql;
         }
-        private string GetNetData1(DataRow dr)
+        private string GetNetPropertyData(DataRow dr)
         {
             string sql = "业主挂牌房源表\t";
             sql += "      '" + SqlText(dr["PropertyID"].ToString().Trim()) + "'\t";
@@ -1381,9 +1378,9 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        #region InitDataGridView1
+        #region InitDataGridViewData
 
-        private void InitDataGridView1()
+        private void InitDataGridViewData()
         {
             int width = Screen.PrimaryScreen.WorkingArea.Width;
 
