@@ -114,7 +114,7 @@ namespace BrivaTor.Forms
 		/// <summary>
 		/// winform 载入方法
 		/// </summary>
-		private void fmMainForm_Load(object sender, System.EventArgs e)
+		private void fmAreaForm_Load(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -261,7 +261,7 @@ namespace BrivaTor.Forms
 			}
 		}
 		//修改按钮方法
-		private void btnFollowEdit_Click(object sender, System.EventArgs e)
+		private void btnEdit_Click(object sender, System.EventArgs e)
 		{
 			if (dgvData.SelectedRows.Count == 0)
 			{
@@ -298,7 +298,7 @@ namespace BrivaTor.Forms
 		}
 	
 		//窗体进入后方法
-		private void fmFollowManage_Shown(object sender, System.EventArgs e)
+		private void fmAreaForm_Shown(object sender, System.EventArgs e)
 		{
 			// Runs after Load has set the district, so the first query uses that district.
 			btnSearch.PerformClick();
@@ -740,7 +740,7 @@ namespace BrivaTor.Forms
             this.mEdit.Image = global::BrivaTor.Properties.Resources.EditIcon;
             resources.ApplyResources(this.mEdit, "mEdit");
             this.mEdit.Name = "mEdit";
-            this.mEdit.Click += new System.EventHandler(this.btnFollowEdit_Click);
+            this.mEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // mDelete
             // 
@@ -853,7 +853,7 @@ namespace BrivaTor.Forms
             // 
             resources.ApplyResources(this.btnEdit, "btnEdit");
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Click += new System.EventHandler(this.btnFollowEdit_Click);
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
             // 
@@ -909,8 +909,8 @@ namespace BrivaTor.Forms
             this.Controls.Add(this.toolStripContainer1);
             this.MaximizeBox = false;
             this.Name = "fmAreaForm";
-            this.Load += new System.EventHandler(this.fmMainForm_Load);
-            this.Shown += new System.EventHandler(this.fmFollowManage_Shown);
+            this.Load += new System.EventHandler(this.fmAreaForm_Load);
+            this.Shown += new System.EventHandler(this.fmAreaForm_Shown);
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();

@@ -324,7 +324,7 @@ namespace BrivaTor.Forms
             this.mEdit.Image = global::BrivaTor.Properties.Resources.EditIcon;
             resources.ApplyResources(this.mEdit, "mEdit");
             this.mEdit.Name = "mEdit";
-            this.mEdit.Click += new System.EventHandler(this.btnFollowEdit_Click);
+            this.mEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // mDelete
             // 
@@ -491,7 +491,7 @@ namespace BrivaTor.Forms
             // 
             resources.ApplyResources(this.btnEdit, "btnEdit");
             this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Click += new System.EventHandler(this.btnFollowEdit_Click);
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
             // 
@@ -580,8 +580,8 @@ namespace BrivaTor.Forms
             this.Controls.Add(this.toolStripContainer1);
             this.MaximizeBox = false;
             this.Name = "fmEstateForm";
-            this.Load += new System.EventHandler(this.fmMainForm_Load);
-            this.Shown += new System.EventHandler(this.fmFollowManage_Shown);
+            this.Load += new System.EventHandler(this.fmEstateForm_Load);
+            this.Shown += new System.EventHandler(this.fmEstateForm_Shown);
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();

@@ -23,14 +23,14 @@ namespace BrivaTor.Forms
         {
             InitializeComponent();
         }
-        #region private void fmMainForm_Load(object sender, EventArgs e)
+        #region private void fmEstateForm_Load(object sender, EventArgs e)
 
         /// <summary>
         /// 窗体加载
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void fmMainForm_Load(object sender, EventArgs e)
+        private void fmEstateForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -758,13 +758,13 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        #region private void btnFollowEdit_Click(object sender, EventArgs e)
+        #region private void btnEdit_Click(object sender, EventArgs e)
         /// <summary>
         /// 修改小区/楼盘
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnFollowEdit_Click(object sender, EventArgs e)
+        private void btnEdit_Click(object sender, EventArgs e)
         {
             if (dgvData.SelectedRows.Count == 0)
             {
@@ -810,7 +810,7 @@ namespace BrivaTor.Forms
         /// The first search runs when the form is shown, after Load has filled the district and
         /// area lists.
         /// </summary>
-        private void fmFollowManage_Shown(object sender, EventArgs e)
+        private void fmEstateForm_Shown(object sender, EventArgs e)
         {
             btnSearch.PerformClick();
         }
