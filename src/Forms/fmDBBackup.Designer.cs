@@ -133,7 +133,7 @@ namespace BrivaTor.Forms
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "fmDBBackup";
-            this.Load += new System.EventHandler(this.fmUsertList_Load);
+            this.Load += new System.EventHandler(this.fmDBBackup_Load);
             ((System.ComponentModel.ISupportInitialize)(this.errProvider)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

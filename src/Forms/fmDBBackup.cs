@@ -19,7 +19,7 @@ namespace BrivaTor.Forms
             this.Close();
         }
 
-        private void fmUsertList_Load(object sender, EventArgs e)
+        private void fmDBBackup_Load(object sender, EventArgs e)
         {
             try
             {
@@ -72,9 +72,9 @@ namespace BrivaTor.Forms
                     return;
                 }
 
-                string Targetfle = Path.Combine(this.txtPath.Text, txtFileName.Text);
+                string TargetFile = Path.Combine(this.txtPath.Text, txtFileName.Text);
 
-                if (File.Exists(Targetfle))
+                if (File.Exists(TargetFile))
                 {
                     if (MessageBox.Show("备份的文件已存在，是否覆盖?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
@@ -93,7 +93,7 @@ namespace BrivaTor.Forms
 
                 // MyAppDataPath already ends in a separator. An existing backup is overwritten by the
                 // copy itself, not deleted first, so if the copy fails the old backup remains.
-                File.Copy(MyAppDataPath + "FLDB.mdb", Targetfle, true);
+                File.Copy(MyAppDataPath + "FLDB.mdb", TargetFile, true);
 
                 label4.Visible = false;
                 this.Enabled = true;
