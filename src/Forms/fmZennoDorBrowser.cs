@@ -291,7 +291,7 @@ namespace BrivaTor.Forms
         /// Keeps the first two designer items (add and organize favorites). LoadMenuItems then adds
         /// a separator and the folder tree, so opening the menu rebuilds it each time.
         /// </summary>
-        private void ClearMemuItems()
+        private void ClearMenuItems()
         {
             while (favoritesMenu.DropDownItems.Count > 2)
             {
@@ -409,7 +409,7 @@ namespace BrivaTor.Forms
         /// entries. Clearing the designer's pages lets the first Go create the first tab and the
         /// placeholder through CurrentTab.
         /// </summary>
-        private void MainForm_Load(object sender, EventArgs e)
+        private void fmZennoDorBrowser_Load(object sender, EventArgs e)
         {
             toolStrip1.Location = new System.Drawing.Point(0, 24);
 
@@ -906,7 +906,7 @@ namespace BrivaTor.Forms
             GC.Collect();
         }
 
-        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void fmZennoDorBrowser_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
@@ -978,7 +978,7 @@ namespace BrivaTor.Forms
             Search("http://www.baidu.com/", "s?wd=");
         }
 
-        private void MainForm_SizeChanged(object sender, EventArgs e)
+        private void fmZennoDorBrowser_SizeChanged(object sender, EventArgs e)
         {
         }
 
@@ -1212,7 +1212,7 @@ namespace BrivaTor.Forms
             this.Go("http://www.rentportal.example/PersonRent");
         }
 
-        private void MainForm_Shown(object sender, EventArgs e)
+        private void fmZennoDorBrowser_Shown(object sender, EventArgs e)
         {
         }
 
@@ -1249,7 +1249,7 @@ namespace BrivaTor.Forms
 
         private void favoritesMenu_DropDownOpening(object sender, EventArgs e)
         {
-            ClearMemuItems();
+            ClearMenuItems();
             LoadMenuItems();
         }
 
