@@ -106,8 +106,8 @@ namespace BrivaTor.Forms
             this.txtMetroName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             resources.ApplyResources(this.txtMetroName, "txtMetroName");
             this.txtMetroName.Name = "txtMetroName";
-            this.txtMetroName.Leave += new System.EventHandler(this.txtAreaName_Leave);
-            this.txtMetroName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAreaName_KeyPress);
+            this.txtMetroName.Leave += new System.EventHandler(this.txtMetroName_Leave);
+            this.txtMetroName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMetroName_KeyPress);
             // 
             // groupBox1
             // 
@@ -152,7 +152,7 @@ namespace BrivaTor.Forms
             this.txtMetroNo.BackColor = System.Drawing.Color.White;
             resources.ApplyResources(this.txtMetroNo, "txtMetroNo");
             this.txtMetroNo.Name = "txtMetroNo";
-            this.txtMetroNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtAreaNo_KeyPress);
+            this.txtMetroNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMetroNo_KeyPress);
             // 
             // fmMetroEdit
             // 

@@ -241,7 +241,7 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        private void txtAreaNo_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtMetroNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The key is replaced by the first character of the ChangeNumber result before
             // filtering, so the filter checks the converted character.
@@ -293,12 +293,12 @@ namespace BrivaTor.Forms
             return value.ToString(CultureInfo.InvariantCulture);
         }
 
-        private void txtAreaName_Leave(object sender, EventArgs e)
+        private void txtMetroName_Leave(object sender, EventArgs e)
         {
             txtMetroName.Text = ChangeNumber(txtMetroName.Text);
         }
 
-        private void txtAreaName_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtMetroName_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.KeyChar = ChangeNumber(e.KeyChar.ToString()).ToCharArray()[0];
         }
