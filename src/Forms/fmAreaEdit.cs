@@ -95,8 +95,7 @@ namespace BrivaTor.Forms {
         /// <returns></returns>
         private Boolean CheckBlank() {
             //检验片区名称是否为空
-            Boolean bleReturn = !EditIsBlank(txtAreaName, "片区名称", errProvider);
-            return bleReturn;
+            return !EditIsBlank(txtAreaName, "片区名称", errProvider);
         }
 
 

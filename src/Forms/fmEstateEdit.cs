@@ -116,7 +116,7 @@ namespace BrivaTor.Forms
                 }
 
                 //判断年份，不能为空
-                if (!CheckBlank2())
+                if (!CheckCompleteYearBlank())
                 {
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("请输入小区/楼盘的建成年份,例:2008!", "保存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -126,7 +126,7 @@ namespace BrivaTor.Forms
 
 
                 //判断地址，不能为空
-                if (!CheckBlank1())
+                if (!CheckAddressBlank())
                 {
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("请输入物业地址!", "保存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1758,28 +1758,25 @@ namespace BrivaTor.Forms
         /// <returns></returns>
         private Boolean CheckBlank()
         {
-            bool blnRet = !this.EditIsBlank(this.txtEstateName, "小区/楼盘名称", this.errProvider);
-            return blnRet;
+            return !this.EditIsBlank(this.txtEstateName, "小区/楼盘名称", this.errProvider);
         }
 
         /// <summary>
         /// 检查不能为空的控件
         /// </summary>
         /// <returns></returns>
-        private Boolean CheckBlank1()
+        private Boolean CheckAddressBlank()
         {
-            bool blnRet = !this.EditIsBlank(this.txtAddress, "物业地址", this.errProvider);
-            return blnRet;
+            return !this.EditIsBlank(this.txtAddress, "物业地址", this.errProvider);
         }
 
         /// <summary>
         /// 检查不能为空的控件
         /// </summary>
         /// <returns></returns>
-        private Boolean CheckBlank2()
+        private Boolean CheckCompleteYearBlank()
         {
-            bool blnRet = !this.EditIsBlank(this.txtCompleteYear, "建成年份", this.errProvider);
-            return blnRet;
+            return !this.EditIsBlank(this.txtCompleteYear, "建成年份", this.errProvider);
         }
 
         #region 检查楼盘名称是否重复

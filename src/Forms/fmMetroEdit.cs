@@ -43,7 +43,7 @@ namespace BrivaTor.Forms
                 this.Cursor = Cursors.WaitCursor;
                 // The line is checked before the name, and the duplicate check runs only after
                 // both are filled in, because it needs both values.
-                if (CheckBlank1() == false)
+                if (CheckLineBlank() == false)
                 {
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("请输入号线!", "保存", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -184,13 +184,11 @@ namespace BrivaTor.Forms
 
         private bool CheckBlank()
         {
-            bool b = EditIsBlank(this.txtMetroName, "站点名称", this.errProvider);
-            return !b;
+            return !EditIsBlank(this.txtMetroName, "站点名称", this.errProvider);
         }
-        private bool CheckBlank1()
+        private bool CheckLineBlank()
         {
-            bool b = EditIsBlank(this.cmbLine, "号线", this.errProvider);
-            return !b;
+            return !EditIsBlank(this.cmbLine, "号线", this.errProvider);
         }
         /// <summary>
         /// 检查站点是否存在
