@@ -443,7 +443,7 @@ namespace BrivaTor.Forms
                         //裁剪图片大小 
                         try
                         {
-                            ChangeImage(PathList[j].ToString(), LocalTempImagePath, 600, 600);
+                            ChangeImage(PathList[j], LocalTempImagePath, 600, 600);
                             //保存图片的路径
                             PictureBoxs[i].ImageLocation = LocalTempImagePath;
                             PictureBoxs[i].Tag = LocalTempImagePath;
@@ -672,7 +672,7 @@ namespace BrivaTor.Forms
                         //裁剪图片大小 
                         try
                         {
-                            ChangeImage(PathList[j].ToString(), LocalTempImagePath, 600, 600);
+                            ChangeImage(PathList[j], LocalTempImagePath, 600, 600);
                             PictureBoxs[i].ImageLocation = LocalTempImagePath;
                             PictureBoxs[i].Tag = LocalTempImagePath;
                         }

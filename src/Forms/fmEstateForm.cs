@@ -110,7 +110,7 @@ namespace BrivaTor.Forms
             // and choosing it means no area filter.
             if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限")
             {
-                StrSQL = StrSQL + " AND tb1.AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.ToString().Trim())) + "'";
+                StrSQL = StrSQL + " AND tb1.AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.Trim())) + "'";
             }
             if (txtEstateName.Text.Trim() != string.Empty)
             {
@@ -329,7 +329,7 @@ namespace BrivaTor.Forms
                         str = str + "  AND DistrictName = '" + QuoteText(cmbDistrictName.Text) + "'";
                         if (cmbArea.Text!=string.Empty && !cmbArea.Text.StartsWith("不限"))
                         {
-                        str = str + " AND AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.ToString())) + "'";
+                        str = str + " AND AreaID = '" + QuoteText(GetCmbID(cmbArea.Text)) + "'";
                         }
                         str += " ORDER BY EstateName ";
                         dtEstateName = da.GetData(str);

@@ -881,7 +881,7 @@ namespace BrivaTor.Forms
         {
             string strUpdateSql = daNet.GetUpdateVersion();
             string[] serverVersion = strUpdateSql.Split(':');
-            MustUpdate = serverVersion[serverVersion.Length - 1].ToString() == "1";
+            MustUpdate = serverVersion[serverVersion.Length - 1] == "1";
             XmlDocument doc = new XmlDataDocument();
             doc.XmlResolver = null;
             doc.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
