@@ -788,12 +788,12 @@ namespace BrivaTor.Forms
                 {
                     // The row position is saved before searching again, and the row is reselected
                     // only if the same EstateID is still at that position after the reload.
-                    int rosIndex =dgvData.CurrentCell.RowIndex ;
+                    int rowIndex =dgvData.CurrentCell.RowIndex ;
                     btnSearch.PerformClick();
-                    if (rosIndex < dgvData.Rows.Count && dgvData.Rows[rosIndex].Cells["EstateID"].Value.ToString().Trim()==frm.EstateID)
+                    if (rowIndex < dgvData.Rows.Count && dgvData.Rows[rowIndex].Cells["EstateID"].Value.ToString().Trim()==frm.EstateID)
                     {
-                        dgvData.Rows[rosIndex].Selected = true;
-                        dgvData.CurrentCell = dgvData[0, rosIndex];
+                        dgvData.Rows[rowIndex].Selected = true;
+                        dgvData.CurrentCell = dgvData[0, rowIndex];
                     }
                 }
                 this.Cursor = Cursors.Default;
