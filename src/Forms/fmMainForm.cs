@@ -386,7 +386,7 @@ namespace BrivaTor.Forms
                     osShutDown = true;
                     this.Hide();
                     notifyIcon.Visible = false;
-                    SystemAutoUpdate();
+                    SystemAutoDBBackup();
                     Application.Exit();
                 }
                 else
@@ -398,19 +398,19 @@ namespace BrivaTor.Forms
         /// This runs only on confirmed exit. The first call only records today's date. After that,
         /// a backup is made at most once every 7 days, counted from the last successful run.
         /// </summary>
-        private void SystemAutoUpdate()
+        private void SystemAutoDBBackup()
         {
             try
             {
-                string LastUpdate = GetRegistValue("SysAutoDBBackup");
-                if (LastUpdate == String.Empty)
+                string LastBackup = GetRegistValue("SysAutoDBBackup");
+                if (LastBackup == String.Empty)
                 {
                     SetRegistValue("SysAutoDBBackup", DateTime.Now.ToString("yyyy/MM/dd"));
                     return;
                 }
                 // The stored date is written as yyyy/MM/dd and parsed with the current culture's
                 // rules.
-                if (!(DateTime.Now >= Convert.ToDateTime(LastUpdate).AddDays(7))) return;
+                if (!(DateTime.Now >= Convert.ToDateTime(LastBackup).AddDays(7))) return;
 
                 string strPath = "D:\\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
                 // If the D: folder cannot be created, for example when there is no D drive, C: is
@@ -950,7 +950,7 @@ namespace BrivaTor.Forms
             timer1.Enabled = false;
             try
             {
-                ThreadStart threadStart = new System.Threading.ThreadStart(CheckVertion);
+                ThreadStart threadStart = new System.Threading.ThreadStart(CheckVersion);
                 Thread th = new System.Threading.Thread(threadStart);
                 th.IsBackground = true;
                 th.Start();
@@ -959,7 +959,7 @@ namespace BrivaTor.Forms
             {
             }
         }
-        private void CheckVertion()
+        private void CheckVersion()
         {
             try
             {

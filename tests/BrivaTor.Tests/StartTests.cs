@@ -387,11 +387,11 @@ namespace BrivaTor.Tests
             string bak = Path.Combine(fx.BackupDir, "房联个人出租管理系统数据库备份", "FLDB_" + DateTime.Now.ToString("yyyy-MM-dd") + "_系统自动备份.bak");
             fmMainForm main = Main();
             main.SetRegistValue("SysAutoDBBackup", DateTime.Now.AddDays(-3).ToString("yyyy/MM/dd"));
-            Call(main, "SystemAutoUpdate");
+            Call(main, "SystemAutoDBBackup");
             Assert.False(File.Exists(bak));
 
             main.SetRegistValue("SysAutoDBBackup", DateTime.Now.AddDays(-7).ToString("yyyy/MM/dd"));
-            Call(main, "SystemAutoUpdate");
+            Call(main, "SystemAutoDBBackup");
             Assert.True(File.Exists(bak));
             Assert.Equal(DateTime.Now.ToString("yyyy/MM/dd"), main.GetRegistValue("SysAutoDBBackup"));
         }
