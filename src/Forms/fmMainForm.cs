@@ -879,18 +879,18 @@ namespace BrivaTor.Forms
 
         private bool CheckUpdateVersion()
         {
-            string strUpdateSql = daNet.GetUpdateVersion();
-            string[] serverVersion = strUpdateSql.Split(':');
+            string strUpdateVersion = daNet.GetUpdateVersion();
+            string[] serverVersion = strUpdateVersion.Split(':');
             MustUpdate = serverVersion[serverVersion.Length - 1] == "1";
             XmlDocument doc = new XmlDataDocument();
             doc.XmlResolver = null;
             doc.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
-            XmlNodeList tabletNodeLst = doc.SelectNodes("configuration/update/module");   //查出module这个元素节点集合  
-            for (int i = 0; i < tabletNodeLst.Count; i++)
+            XmlNodeList moduleNodeLst = doc.SelectNodes("configuration/update/module");   //查出module这个元素节点集合  
+            for (int i = 0; i < moduleNodeLst.Count; i++)
             {
-                string strID = tabletNodeLst.Item(i).SelectSingleNode("@ID").Value;
-                string latest = tabletNodeLst.Item(i).SelectSingleNode("@current").Value;
-                if (Convert.ToDouble(latest, System.Globalization.CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[i], System.Globalization.CultureInfo.InvariantCulture))   //版本号按 "1.2" 的写法读
+                string strID = moduleNodeLst.Item(i).SelectSingleNode("@ID").Value;
+                string current = moduleNodeLst.Item(i).SelectSingleNode("@current").Value;
+                if (Convert.ToDouble(current, System.Globalization.CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[i], System.Globalization.CultureInfo.InvariantCulture))   //版本号按 "1.2" 的写法读
                 {
                     return true;
                 }
