@@ -270,15 +270,15 @@ namespace BrivaTor.Forms
                 cmdText = cmdText + "      City = '" + QuoteStr(cmbCity.Text) + "'";
                 cmdText = cmdText + "  AND Line = " + lineNo.ToString(CultureInfo.InvariantCulture) + " AND FlagDeleted = 0";
               
-                string ares = da.GetData(cmdText).Rows[0][0].ToString();
-                if (ares == string.Empty)
+                string strValue = da.GetData(cmdText).Rows[0][0].ToString();
+                if (strValue == string.Empty)
                 {
-                    ares = "1";
+                    strValue = "1";
                 }
                 // MAX(MetroNo) + 1 comes back NULL when the line has no live stations yet, which
                 // gives an empty string, so the first station on a line gets number 1. The "0"
                 // prefix and the "0" format give a whole number, e.g. "12" shows as 12.
-                txtMetroNo.Text= Convert.ToSingle("0" + ares).ToString("0");
+                txtMetroNo.Text= Convert.ToSingle("0" + strValue).ToString("0");
              }
         }
 
