@@ -23,14 +23,14 @@ namespace BrivaTor.Forms
         {
             InitializeComponent();
         }
-        #region private void fmMainForm_Load(object sender, EventArgs e)
+        #region private void fmEstateForm_Load(object sender, EventArgs e)
 
         /// <summary>
         /// 窗体加载
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void fmMainForm_Load(object sender, EventArgs e)
+        private void fmEstateForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -110,7 +110,7 @@ namespace BrivaTor.Forms
             // and choosing it means no area filter.
             if (cmbArea.Text.Trim() != string.Empty && cmbArea.Text.Trim() != "不限")
             {
-                StrSQL = StrSQL + " AND tb1.AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.ToString().Trim())) + "'";
+                StrSQL = StrSQL + " AND tb1.AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.Trim())) + "'";
             }
             if (txtEstateName.Text.Trim() != string.Empty)
             {
@@ -329,7 +329,7 @@ namespace BrivaTor.Forms
                         str = str + "  AND DistrictName = '" + QuoteText(cmbDistrictName.Text) + "'";
                         if (cmbArea.Text!=string.Empty && !cmbArea.Text.StartsWith("不限"))
                         {
-                        str = str + " AND AreaID = '" + QuoteText(GetCmbID(cmbArea.Text.ToString())) + "'";
+                        str = str + " AND AreaID = '" + QuoteText(GetCmbID(cmbArea.Text)) + "'";
                         }
                         str += " ORDER BY EstateName ";
                         dtEstateName = da.GetData(str);
@@ -758,13 +758,13 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        #region private void btnFollowEdit_Click(object sender, EventArgs e)
+        #region private void btnEdit_Click(object sender, EventArgs e)
         /// <summary>
         /// 修改小区/楼盘
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnFollowEdit_Click(object sender, EventArgs e)
+        private void btnEdit_Click(object sender, EventArgs e)
         {
             if (dgvData.SelectedRows.Count == 0)
             {
@@ -788,12 +788,12 @@ namespace BrivaTor.Forms
                 {
                     // The row position is saved before searching again, and the row is reselected
                     // only if the same EstateID is still at that position after the reload.
-                    int rosIndex =dgvData.CurrentCell.RowIndex ;
+                    int rowIndex =dgvData.CurrentCell.RowIndex ;
                     btnSearch.PerformClick();
-                    if (rosIndex < dgvData.Rows.Count && dgvData.Rows[rosIndex].Cells["EstateID"].Value.ToString().Trim()==frm.EstateID)
+                    if (rowIndex < dgvData.Rows.Count && dgvData.Rows[rowIndex].Cells["EstateID"].Value.ToString().Trim()==frm.EstateID)
                     {
-                        dgvData.Rows[rosIndex].Selected = true;
-                        dgvData.CurrentCell = dgvData[0, rosIndex];
+                        dgvData.Rows[rowIndex].Selected = true;
+                        dgvData.CurrentCell = dgvData[0, rowIndex];
                     }
                 }
                 this.Cursor = Cursors.Default;
@@ -810,7 +810,7 @@ namespace BrivaTor.Forms
         /// The first search runs when the form is shown, after Load has filled the district and
         /// area lists.
         /// </summary>
-        private void fmFollowManage_Shown(object sender, EventArgs e)
+        private void fmEstateForm_Shown(object sender, EventArgs e)
         {
             btnSearch.PerformClick();
         }

@@ -386,7 +386,7 @@ namespace BrivaTor.Forms
                     osShutDown = true;
                     this.Hide();
                     notifyIcon.Visible = false;
-                    SystemAutoUpdate();
+                    SystemAutoDBBackup();
                     Application.Exit();
                 }
                 else
@@ -398,19 +398,19 @@ namespace BrivaTor.Forms
         /// This runs only on confirmed exit. The first call only records today's date. After that,
         /// a backup is made at most once every 7 days, counted from the last successful run.
         /// </summary>
-        private void SystemAutoUpdate()
+        private void SystemAutoDBBackup()
         {
             try
             {
-                string LastUpdate = GetRegistValue("SysAutoDBBackup");
-                if (LastUpdate == String.Empty)
+                string LastBackup = GetRegistValue("SysAutoDBBackup");
+                if (LastBackup == String.Empty)
                 {
                     SetRegistValue("SysAutoDBBackup", DateTime.Now.ToString("yyyy/MM/dd"));
                     return;
                 }
                 // The stored date is written as yyyy/MM/dd and parsed with the current culture's
                 // rules.
-                if (!(DateTime.Now >= Convert.ToDateTime(LastUpdate).AddDays(7))) return;
+                if (!(DateTime.Now >= Convert.ToDateTime(LastBackup).AddDays(7))) return;
 
                 string strPath = "D:\\房联个人出租管理系统数据库备份".Replace('\\', Path.DirectorySeparatorChar);
                 // If the D: folder cannot be created, for example when there is no D drive, C: is
@@ -879,18 +879,18 @@ namespace BrivaTor.Forms
 
         private bool CheckUpdateVersion()
         {
-            string strUpdateSql = daNet.GetUpdateVersion();
-            string[] serverVersion = strUpdateSql.Split(':');
-            MustUpdate = serverVersion[serverVersion.Length - 1].ToString() == "1";
+            string strUpdateVersion = daNet.GetUpdateVersion();
+            string[] serverVersion = strUpdateVersion.Split(':');
+            MustUpdate = serverVersion[serverVersion.Length - 1] == "1";
             XmlDocument doc = new XmlDataDocument();
             doc.XmlResolver = null;
             doc.Load(Path.Combine(Application.StartupPath, "ZennoDorSoftLoader.exe.config"));
-            XmlNodeList tabletNodeLst = doc.SelectNodes("configuration/update/module");   //查出module这个元素节点集合  
-            for (int i = 0; i < tabletNodeLst.Count; i++)
+            XmlNodeList moduleNodeLst = doc.SelectNodes("configuration/update/module");   //查出module这个元素节点集合  
+            for (int i = 0; i < moduleNodeLst.Count; i++)
             {
-                string strID = tabletNodeLst.Item(i).SelectSingleNode("@ID").Value;
-                string latest = tabletNodeLst.Item(i).SelectSingleNode("@current").Value;
-                if (Convert.ToDouble(latest, System.Globalization.CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[i], System.Globalization.CultureInfo.InvariantCulture))   //版本号按 "1.2" 的写法读
+                string strID = moduleNodeLst.Item(i).SelectSingleNode("@ID").Value;
+                string current = moduleNodeLst.Item(i).SelectSingleNode("@current").Value;
+                if (Convert.ToDouble(current, System.Globalization.CultureInfo.InvariantCulture) < Convert.ToDouble(serverVersion[i], System.Globalization.CultureInfo.InvariantCulture))   //版本号按 "1.2" 的写法读
                 {
                     return true;
                 }
@@ -950,7 +950,7 @@ namespace BrivaTor.Forms
             timer1.Enabled = false;
             try
             {
-                ThreadStart threadStart = new System.Threading.ThreadStart(CheckVertion);
+                ThreadStart threadStart = new System.Threading.ThreadStart(CheckVersion);
                 Thread th = new System.Threading.Thread(threadStart);
                 th.IsBackground = true;
                 th.Start();
@@ -959,7 +959,7 @@ namespace BrivaTor.Forms
             {
             }
         }
-        private void CheckVertion()
+        private void CheckVersion()
         {
             try
             {

@@ -43,7 +43,7 @@ namespace BrivaTor.Forms
                 this.Cursor = Cursors.WaitCursor;
                 // The line is checked before the name, and the duplicate check runs only after
                 // both are filled in, because it needs both values.
-                if (CheckBlank1() == false)
+                if (CheckLineBlank() == false)
                 {
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("请输入号线!", "保存", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -184,13 +184,11 @@ namespace BrivaTor.Forms
 
         private bool CheckBlank()
         {
-            bool b = EditIsBlank(this.txtMetroName, "站点名称", this.errProvider);
-            return !b;
+            return !EditIsBlank(this.txtMetroName, "站点名称", this.errProvider);
         }
-        private bool CheckBlank1()
+        private bool CheckLineBlank()
         {
-            bool b = EditIsBlank(this.cmbLine, "号线", this.errProvider);
-            return !b;
+            return !EditIsBlank(this.cmbLine, "号线", this.errProvider);
         }
         /// <summary>
         /// 检查站点是否存在
@@ -241,7 +239,7 @@ namespace BrivaTor.Forms
         }
         #endregion
 
-        private void txtAreaNo_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtMetroNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The key is replaced by the first character of the ChangeNumber result before
             // filtering, so the filter checks the converted character.
@@ -272,15 +270,15 @@ namespace BrivaTor.Forms
                 cmdText = cmdText + "      City = '" + QuoteStr(cmbCity.Text) + "'";
                 cmdText = cmdText + "  AND Line = " + lineNo.ToString(CultureInfo.InvariantCulture) + " AND FlagDeleted = 0";
               
-                string ares = da.GetData(cmdText).Rows[0][0].ToString();
-                if (ares == string.Empty)
+                string strValue = da.GetData(cmdText).Rows[0][0].ToString();
+                if (strValue == string.Empty)
                 {
-                    ares = "1";
+                    strValue = "1";
                 }
                 // MAX(MetroNo) + 1 comes back NULL when the line has no live stations yet, which
                 // gives an empty string, so the first station on a line gets number 1. The "0"
                 // prefix and the "0" format give a whole number, e.g. "12" shows as 12.
-                txtMetroNo.Text= Convert.ToSingle("0" + ares).ToString("0");
+                txtMetroNo.Text= Convert.ToSingle("0" + strValue).ToString("0");
              }
         }
 
@@ -293,12 +291,12 @@ namespace BrivaTor.Forms
             return value.ToString(CultureInfo.InvariantCulture);
         }
 
-        private void txtAreaName_Leave(object sender, EventArgs e)
+        private void txtMetroName_Leave(object sender, EventArgs e)
         {
             txtMetroName.Text = ChangeNumber(txtMetroName.Text);
         }
 
-        private void txtAreaName_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtMetroName_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.KeyChar = ChangeNumber(e.KeyChar.ToString()).ToCharArray()[0];
         }
