@@ -1129,10 +1129,10 @@ namespace BrivaTor.Forms {
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.Controls.Add(this.toolStripContainer1);
             this.Name = "fmHZFangYuanSearchManage";
-            this.Load += new System.EventHandler(this.fmMainForm_Load);
-            this.Shown += new System.EventHandler(this.fmMainForm_Shown);
-            this.Activated += new System.EventHandler(this.fmFanYuanManage_Activated);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.fmFanYuanManage_FormClosed);
+            this.Load += new System.EventHandler(this.fmHZFangYuanSearchManage_Load);
+            this.Shown += new System.EventHandler(this.fmHZFangYuanSearchManage_Shown);
+            this.Activated += new System.EventHandler(this.fmHZFangYuanSearchManage_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.fmHZFangYuanSearchManage_FormClosed);
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.TopToolStripPanel.PerformLayout();

@@ -23,7 +23,7 @@ namespace BrivaTor.Forms {
 
         public string ShowFrom = string.Empty;
 
-        private void fmMainForm_Load(object sender, EventArgs e) {
+        private void fmHZFangYuanSearchManage_Load(object sender, EventArgs e) {
             try {
                 cmbType.Items.Clear();
                 cmbType.Items.Add("不限");
@@ -432,7 +432,7 @@ namespace BrivaTor.Forms {
             }
         }
 
-        private void fmMainForm_Shown(Object sender, EventArgs e) {
+        private void fmHZFangYuanSearchManage_Shown(Object sender, EventArgs e) {
             System.Windows.Forms.Application.DoEvents();
             btnSearch.PerformClick();
             IsLoading = false;
@@ -676,7 +676,7 @@ namespace BrivaTor.Forms {
             }
         }
 
-        private void fmFanYuanManage_FormClosed(object sender, FormClosedEventArgs e) {
+        private void fmHZFangYuanSearchManage_FormClosed(object sender, FormClosedEventArgs e) {
             fmMainForm fmMain = (fmMainForm)this.MdiParent;
             fmMain.btnHZFanYuan.ForeColor = Color.Black;
         }
@@ -762,7 +762,7 @@ namespace BrivaTor.Forms {
         }
         #endregion
 
-        private void fmFanYuanManage_Activated(object sender, EventArgs e) {
+        private void fmHZFangYuanSearchManage_Activated(object sender, EventArgs e) {
             fmMainForm fmMain = (fmMainForm)this.MdiParent;
             fmMain.btnHZFanYuan.ForeColor = System.Drawing.Color.Red;
         }

@@ -313,7 +313,7 @@ namespace BrivaTor.Forms
 
         #region 窗体加载
 
-        private void fmMainForm_Load(object sender, EventArgs e)
+        private void fmHZFangYuanShareManage_Load(object sender, EventArgs e)
         {
             try
             {
@@ -674,9 +674,9 @@ namespace BrivaTor.Forms
 
         #endregion
 
-        #region fmMainForm_Shown
+        #region fmHZFangYuanShareManage_Shown
 
-        private void fmMainForm_Shown(object sender, EventArgs e)
+        private void fmHZFangYuanShareManage_Shown(object sender, EventArgs e)
         {
             Application.DoEvents();
             btnSearch.PerformClick();
@@ -1068,7 +1068,7 @@ namespace BrivaTor.Forms
 
         #region 关闭时
 
-        private void fmFanYuanManage_FormClosed(object sender, FormClosedEventArgs e)
+        private void fmHZFangYuanShareManage_FormClosed(object sender, FormClosedEventArgs e)
         {
             fmMainForm f = (fmMainForm)this.MdiParent;
             f.btnFanYuanShare.ForeColor = Color.Black;
@@ -1218,7 +1218,7 @@ namespace BrivaTor.Forms
 
         #region 窗体被激活
 
-        private void fmFanYuanManage_Activated(object sender, EventArgs e)
+        private void fmHZFangYuanShareManage_Activated(object sender, EventArgs e)
         {
             fmMainForm f = (fmMainForm)this.MdiParent;
             f.btnFanYuanShare.ForeColor = Color.Red;
