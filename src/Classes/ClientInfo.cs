@@ -19,7 +19,7 @@ namespace BrivaTor
     {
         public string Company;
         public string CompanyNo;
-        public string CiteName;
+        public string CityName;
         public string DistrictName;
         public string MoblilePass;
     }

@@ -136,12 +136,12 @@ namespace BrivaTor.Forms {
 
         private void InitComboDistrictName() {
             this.cmbCity.Items.Clear();
-            this.cmbCity.Items.Add(this.CurrentSysInfo.CiteName);
+            this.cmbCity.Items.Add(this.CurrentSysInfo.CityName);
             this.cmbCity.SelectedIndex = 0;
             String strSql = "SELECT";
             strSql += "        DistrictName";
             strSql += "   FROM 城区";
-            strSql += " WHERE CityName='" + QuoteStr(this.CurrentSysInfo.CiteName) + "'";
+            strSql += " WHERE CityName='" + QuoteStr(this.CurrentSysInfo.CityName) + "'";
             strSql += "         order by DistrictNo ASC";
             cmbDistrictName.Items.AddRange(da.GetComboData(strSql, 1));
             // An incoming DistrictName takes precedence over the one from the current system info.

@@ -90,7 +90,7 @@ namespace BrivaTor.Forms
             strSQL += "      区域表";
             // Only rows of the current city and the chosen district that are not soft-deleted are
             // listed. AreaNo gives the display order that btnSave_Click rewrites.
-            strSQL += " WHERE CityName = '" + QuoteSql(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+            strSQL += " WHERE CityName = '" + QuoteSql(CurrentSysInfo.CityName) + "' AND FlagDeleted = 0";
             strSQL += " AND DistrictName ='" + QuoteSql(this.cmbDistrictName.Text.Trim()) + "'";
             strSQL += " ORDER BY";
             strSQL += "    DistrictName ,";
@@ -132,12 +132,12 @@ namespace BrivaTor.Forms
 		{
 			this.cmbCity.Items.Clear();
 			// The city list holds only the current city, so index 0 is always valid here.
-			this.cmbCity.Items.Add(CurrentSysInfo.CiteName);
+			this.cmbCity.Items.Add(CurrentSysInfo.CityName);
 			this.cmbCity.SelectedIndex = 0;
 			string strSQL = "SELECT";
 			strSQL += "        DistrictName";
 			strSQL += "   FROM 城区";
-			strSQL += " WHERE CityName='" + QuoteSql(CurrentSysInfo.CiteName) + "'";
+			strSQL += " WHERE CityName='" + QuoteSql(CurrentSysInfo.CityName) + "'";
 			strSQL += "         order by DistrictNo ASC";
 			this.cmbDistrictName.Items.AddRange(da.GetComboData(strSQL, 1));
 			// Setting Text on a DropDownList combo selects the matching item. The grid itself is

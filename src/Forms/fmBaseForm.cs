@@ -383,7 +383,7 @@ namespace BrivaTor.Forms
             sql += "        '" + BrivaTor.Forms.fmBaseForm.GetMachineName().Replace("'", "''") + "' ,";
             sql += "        '" + ("" + CurrentUserInfo.UserID).Replace("'", "''") + "' ,";
             sql += "        '" + ("" + CurrentSysInfo.Company).Replace("'", "''") + "' ,";
-            sql += "        '" + ("" + CurrentSysInfo.CiteName).Replace("'", "''") + "' ,";
+            sql += "        '" + ("" + CurrentSysInfo.CityName).Replace("'", "''") + "' ,";
             sql += "        '" + ("" + CurrentSysInfo.DistrictName).Replace("'", "''") + "' ,";
             sql += "        '" + ("" + CurrentUserInfo.AreaName).Replace("'", "''") + "' ,";
             sql += "        '" + ("" + CurrentUserInfo.DeptName).Replace("'", "''") + "' ,";

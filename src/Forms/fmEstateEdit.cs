@@ -241,7 +241,7 @@ namespace BrivaTor.Forms
                     string strSQL = "SELECT";
                     strSQL = strSQL + "        AreaName,AreaID";
                     strSQL = strSQL + "   FROM 区域表";
-                    strSQL = strSQL + "  WHERE CityName = '" + CurrentSysInfo.CiteName + "'";
+                    strSQL = strSQL + "  WHERE CityName = '" + CurrentSysInfo.CityName + "'";
                     strSQL = strSQL + "  AND DistrictName = '" + this.GetCmbName(this.cmbDistrictName.Text.Trim()) + "'";
                     strSQL = strSQL + "  AND FlagDeleted = 0";
                     strSQL = strSQL + "  ORDER BY AreaNo ASC";
@@ -1824,13 +1824,13 @@ namespace BrivaTor.Forms
 
             //添加从公司信息表中读取的城市相关信息，不需要从数据库表中查询
             this.cmbCity.Items.Clear();
-            this.cmbCity.Items.Add(CurrentSysInfo.CiteName);
+            this.cmbCity.Items.Add(CurrentSysInfo.CityName);
             this.cmbCity.SelectedIndex = 0;
 
             string strSQL = "SELECT";
             strSQL = strSQL + "        DistrictName";
             strSQL = strSQL + "   FROM 城区";
-            strSQL = strSQL + " WHERE CityName='" + CurrentSysInfo.CiteName + "'";
+            strSQL = strSQL + " WHERE CityName='" + CurrentSysInfo.CityName + "'";
             strSQL = strSQL + "         order by DistrictNo ASC";
             this.cmbDistrictName.Items.AddRange(this.da.GetComboData(strSQL, 1));
 

@@ -103,7 +103,7 @@ namespace BrivaTor.Forms
             StrSQL += "          ON  TB1.AreaID = TB2.AreaID";
             // The city always comes from CurrentSysInfo. The district filter is always applied,
             // even when it is empty, so an empty district returns no rows.
-            StrSQL = StrSQL + " WHERE tb1.CityName = '" + QuoteText(CurrentSysInfo.CiteName) + "'" + " AND TB1.FlagDeleted = false";
+            StrSQL = StrSQL + " WHERE tb1.CityName = '" + QuoteText(CurrentSysInfo.CityName) + "'" + " AND TB1.FlagDeleted = false";
 
             StrSQL = StrSQL + " AND tb1.DistrictName ='" + QuoteText(cmbDistrictName.Text.Trim()) + "'";
             // "不限" is the first item that cmbDistrictName_SelectedIndexChanged adds to cmbArea,
@@ -166,12 +166,12 @@ namespace BrivaTor.Forms
             // The city list holds only the current city, so the city cannot be changed on this
             // form.
             this.cmbCity.Items.Clear();
-            this.cmbCity.Items.Add(CurrentSysInfo.CiteName);
+            this.cmbCity.Items.Add(CurrentSysInfo.CityName);
             this.cmbCity.SelectedIndex = 0;
             string str = "SELECT";
             str += "        DistrictName";
             str += "   FROM 城区";
-            str = str + @" WHERE CityName='" + QuoteText(CurrentSysInfo.CiteName) + @"'";
+            str = str + @" WHERE CityName='" + QuoteText(CurrentSysInfo.CityName) + @"'";
             str += "         order by DistrictNo ASC";
             this.cmbDistrictName.Items.AddRange(da.GetComboData(str, 1));
             // Setting Text to the saved district selects the matching item and raises
@@ -325,7 +325,7 @@ namespace BrivaTor.Forms
                         str += " FROM";
                         str += "      楼盘字典";
                         str += " WHERE";
-                        str = str + "      CityName = '" + QuoteText(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+                        str = str + "      CityName = '" + QuoteText(CurrentSysInfo.CityName) + "' AND FlagDeleted = 0";
                         str = str + "  AND DistrictName = '" + QuoteText(cmbDistrictName.Text) + "'";
                         if (cmbArea.Text!=string.Empty && !cmbArea.Text.StartsWith("不限"))
                         {
@@ -829,7 +829,7 @@ namespace BrivaTor.Forms
                     string str = "SELECT";
                     str += "        AreaName,AreaID";
                     str += "   FROM 区域表";
-                    str = str + "  WHERE CityName = '" + QuoteText(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+                    str = str + "  WHERE CityName = '" + QuoteText(CurrentSysInfo.CityName) + "' AND FlagDeleted = 0";
                     str = str + "  AND DistrictName = '" + QuoteText(this.cmbDistrictName.Text.Trim()) + "'";
                     str += "  ORDER BY AreaNo ASC";
                     // Items are cleared before adding, so areas from the previous district are not

@@ -1062,7 +1062,7 @@ namespace BrivaTor.Forms
                         // The new server path contains the slot number and a timestamp down to
                         // fractions of a second, so files added in the same batch get different
                         // names.
-                        NewIMG[i] = @"\Images\室内图片\个人出租\" + CurrentSysInfo.CiteName + @"\" + CurrentSysInfo.DistrictName + @"\" + CurrentUserInfo.UserName + @"\" + DateTime.Now.ToString("yyyyMMdd_HHmmss_ffff") + "-" + i.ToString() + ".jpg";                        this.PictureBoxs[i].Enabled = true;
+                        NewIMG[i] = @"\Images\室内图片\个人出租\" + CurrentSysInfo.CityName + @"\" + CurrentSysInfo.DistrictName + @"\" + CurrentUserInfo.UserName + @"\" + DateTime.Now.ToString("yyyyMMdd_HHmmss_ffff") + "-" + i.ToString() + ".jpg";                        this.PictureBoxs[i].Enabled = true;
                         this.ComboBoxs[i].Enabled = true;
                         this.ComboBoxs[i].Text = "";
                         this.CheckBoxs[i].Enabled = true;

@@ -68,7 +68,7 @@ namespace BrivaTor.Forms
 			
 			string strSQL = "  SELECT TB1.PropertyID FROM 业主挂牌房源表 TB1";
 			strSQL = strSQL +" WHERE";
-			strSQL = strSQL +"      TB1.CityName = '" + QuoteStr(CurrentSysInfo.CiteName) +"'";
+			strSQL = strSQL +"      TB1.CityName = '" + QuoteStr(CurrentSysInfo.CityName) +"'";
 			strSQL = strSQL +"  AND TB1.DistrictName = '" + QuoteStr(cmbDistrictName.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.RoomNo = '" + QuoteStr(txtRoomNo.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.Address = '" + QuoteStr(txtAddress.Text.Trim()) +"'";
@@ -142,7 +142,7 @@ namespace BrivaTor.Forms
 			
 			string strSQL = "  SELECT TB2.RoomID,TB1.PropertyID FROM 业主挂牌房源表 TB1 INNER JOIN 业主挂牌单间表 TB2 ON TB1.PropertyID = TB2.PropertyID";
 			strSQL = strSQL +" WHERE";
-			strSQL = strSQL +"      TB1.CityName = '" + QuoteStr(CurrentSysInfo.CiteName) +"'";
+			strSQL = strSQL +"      TB1.CityName = '" + QuoteStr(CurrentSysInfo.CityName) +"'";
 			strSQL = strSQL +"  AND TB1.DistrictName = '" + QuoteStr(cmbDistrictName.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.RoomNo = '" + QuoteStr(txtRoomNo.Text.Trim()) +"'";
 			strSQL = strSQL +"  AND TB1.Address = '" + QuoteStr(txtAddress.Text.Trim()) +"'";
@@ -335,7 +335,7 @@ namespace BrivaTor.Forms
 				strSQL += "        FlagDeleted";
 				strSQL += ") VALUES (";
 				strSQL = strSQL + "        '" + PropertyID +"' ,";//房源ID
-				strSQL = strSQL + "        '" + QuoteStr(CurrentSysInfo.CiteName) +"' ,";//城市名称
+				strSQL = strSQL + "        '" + QuoteStr(CurrentSysInfo.CityName) +"' ,";//城市名称
 				strSQL = strSQL + "        '" + QuoteStr(cmbDistrictName.Text.Trim()) + "' ,";//区属
 				strSQL = strSQL + "        '" + QuoteStr(GetCmbName(cmbArea.Text))  +"' ,";//区域
 				strSQL = strSQL + "        '" + QuoteStr(txtEstateName.Text.Trim())+"' ,";//楼盘
@@ -771,7 +771,7 @@ namespace BrivaTor.Forms
                     string strSQL = "SELECT";
                     strSQL += "        AreaName,AreaID";
                     strSQL += "   FROM 区域表";
-                    strSQL = strSQL + "  WHERE CityName = '" + QuoteStr(CurrentSysInfo.CiteName) + "'";
+                    strSQL = strSQL + "  WHERE CityName = '" + QuoteStr(CurrentSysInfo.CityName) + "'";
                     strSQL = strSQL + "  AND DistrictName = '" + QuoteStr(GetCmbName(cmbDistrictName.Text.Trim())) + "'  AND FlagDeleted = 0";
                     strSQL += "  ORDER BY AreaNo ASC";
                     cmbArea.Items.Clear();
@@ -834,7 +834,7 @@ namespace BrivaTor.Forms
 						strSQL += "      楼盘字典";
 						
 						strSQL = strSQL + " WHERE";
-						strSQL = strSQL + "      CityName = '" + QuoteStr(CurrentSysInfo.CiteName) +"' AND FlagDeleted = 0";
+						strSQL = strSQL + "      CityName = '" + QuoteStr(CurrentSysInfo.CityName) +"' AND FlagDeleted = 0";
 						strSQL = strSQL + "  AND DistrictName = '" + QuoteStr(cmbDistrictName.Text.Trim()) + "'";
 						if(cmbArea.Text.Trim() != string.Empty)
 						{

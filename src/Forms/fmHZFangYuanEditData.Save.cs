@@ -317,7 +317,7 @@ namespace BrivaTor.Forms
         {
             string sSQLNet = "业主挂牌房源表" + "\t";
             sSQLNet += "      '" + this.PropertyID + "'" + "\t";
-            sSQLNet += "       '" + CurrentSysInfo.CiteName + "'" + "\t";
+            sSQLNet += "       '" + CurrentSysInfo.CityName + "'" + "\t";
             sSQLNet += "       '" + QuoteStr(dr["DistrictName"].ToString().Trim()) + "'" + "\t";
             sSQLNet += "       '" + QuoteStr(dr["AreaName"].ToString().Trim()) + "'" + "\t";
             sSQLNet += "       '" + QuoteStr(dr["EstateName"].ToString().Trim()) + "'" + "\t";
@@ -417,7 +417,7 @@ namespace BrivaTor.Forms
             if (this.FY == true)
             {
                 sSQL = " UPDATE 业主挂牌房源表 SET";
-                sSQL += "      CityName = '" + CurrentSysInfo.CiteName + "' ,";
+                sSQL += "      CityName = '" + CurrentSysInfo.CityName + "' ,";
                 sSQL += "      DistrictName = '" + QuoteStr(this.cmbDistrictName.Text.Trim()) + "' ,";
                 sSQL += "      AreaName = '" + QuoteStr(GetCmbName(this.cmbArea.Text)) + "' ,";
                 sSQL += "      EstateName = '" + QuoteStr(this.txtEstateName.Text.Trim()) + "' ,";

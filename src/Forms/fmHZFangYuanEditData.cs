@@ -785,7 +785,7 @@ namespace BrivaTor.Forms
             sql += "   FROM 城区";
             // Only districts of the current city are listed, in DistrictNo order. The list is
             // appended to and never cleared here, so calling this twice gives duplicate entries.
-            sql += " WHERE CityName='" + SqlText(CurrentSysInfo.CiteName) + "'";
+            sql += " WHERE CityName='" + SqlText(CurrentSysInfo.CityName) + "'";
             sql += "         order by DistrictNo ASC";
             cmbDistrictName.Items.AddRange(da.GetComboData(sql, 1));
         }

@@ -90,7 +90,7 @@ namespace BrivaTor.Forms {
             string strSql = "SELECT";
             strSql = strSql + "        DistrictName AS Name";
             strSql = strSql + "   FROM 城区";
-            strSql = strSql + " WHERE CityName='" + SqlLiteral(CurrentSysInfo.CiteName) + "'";
+            strSql = strSql + " WHERE CityName='" + SqlLiteral(CurrentSysInfo.CityName) + "'";
             //只显示当前城市的
             strSql = strSql + "         order by DistrictNo ASC";
 
@@ -464,7 +464,7 @@ namespace BrivaTor.Forms {
                         sql += " FROM";
                         sql += "      楼盘字典";
                         sql += " WHERE";
-                        sql += "      CityName = '" + SqlLiteral(CurrentSysInfo.CiteName) + "' AND FlagDeleted = 0";
+                        sql += "      CityName = '" + SqlLiteral(CurrentSysInfo.CityName) + "' AND FlagDeleted = 0";
 
                         if (cmbDistrictName.Text.Trim() != "不限") {
                             sql = sql + "  AND DistrictName = '" + SqlLiteral(cmbDistrictName.Text.Trim()) + "'";

@@ -615,7 +615,7 @@ namespace BrivaTor.Forms
             #region 业主挂牌房源表
             strSQL = "业主挂牌房源表\t";
             strSQL += "      '" + PropertyID + "'\t";
-            strSQL += "       '" + QuoteStr(CurrentSysInfo.CiteName) + "'\t";
+            strSQL += "       '" + QuoteStr(CurrentSysInfo.CityName) + "'\t";
 
             strSQL += "       '" + QuoteStr(cmbDistrictName.Text.Trim()) + "'\t";
             strSQL += "       '" + QuoteStr(GetCmbName(this.cmbArea.Text)) + "'\t";
@@ -1394,7 +1394,7 @@ namespace BrivaTor.Forms
                         string NName = TempPath + "\\" + Guid.NewGuid() + "_" + FileName;
                         File.Delete(NName);// 图片
                         NewIMG[i] = "\\Images\\室内图片\\个人出租\\"
-                                    + CurrentSysInfo.CiteName + "\\"
+                                    + CurrentSysInfo.CityName + "\\"
                                     + CurrentSysInfo.DistrictName + "\\"
                                     + CurrentUserInfo.UserName + "\\"
                                     + DateTime.Now.ToString("yyyyMMdd_HHmmss_ffff") + "-" + i.ToString()

@@ -62,7 +62,7 @@ namespace BrivaTor.Forms
             string strSQL = "SELECT";
             strSQL += "        DistrictName AS Name";
             strSQL += "   FROM 城区";
-            strSQL += " WHERE CityName='"+CurrentSysInfo.CiteName+"'";
+            strSQL += " WHERE CityName='"+CurrentSysInfo.CityName+"'";
             strSQL += "         order by DistrictNo ASC";
 
             this.cmbDistrictName.DataGridViewDataSource = da.GetData(strSQL);
@@ -576,7 +576,7 @@ namespace BrivaTor.Forms
         {
             string sql = "业主挂牌房源表\t";
             sql += "      '" + SqlText(dr["PropertyID"].ToString().Trim()) + "'\t";
-            sql += "       '" + CurrentSysInfo.CiteName + "'\t";
+            sql += "       '" + CurrentSysInfo.CityName + "'\t";
             sql += "       '" + SqlText(dr["DistrictName"].ToString().Trim()) + "'\t";
             sql += "       '" + SqlText(dr["AreaName"].ToString().Trim()) + "'\t";
             sql += "       '" + SqlText(dr["EstateName"].ToString().Trim()) + "'\t";
@@ -735,7 +735,7 @@ namespace BrivaTor.Forms
                         strSQL += " FROM";
                         strSQL += "      楼盘字典";
                         strSQL += " WHERE";
-                        strSQL += "      CityName = '" + CurrentSysInfo.CiteName + "' AND FlagDeleted = 0";
+                        strSQL += "      CityName = '" + CurrentSysInfo.CityName + "' AND FlagDeleted = 0";
                         if (cmbDistrictName.Text.Trim() != "不限")
                         {
                             strSQL += "  AND DistrictName = '" + cmbDistrictName.Text.Trim() + "'";

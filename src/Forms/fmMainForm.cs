@@ -225,7 +225,7 @@ namespace BrivaTor.Forms
             CurrentSysInfo.Company = dt.Rows[0]["UserName"].ToString().Trim();
             // Company names are reduced to initials through GetSpell for CompanyNo.
             CurrentSysInfo.CompanyNo = GetSpell(CurrentSysInfo.Company).ToUpper();
-            CurrentSysInfo.CiteName = dt.Rows[0]["CityName"].ToString().Trim();
+            CurrentSysInfo.CityName = dt.Rows[0]["CityName"].ToString().Trim();
             CurrentUserInfo.AreaName = dt.Rows[0]["AreaName"].ToString().Trim();
             CurrentSysInfo.DistrictName = dt.Rows[0]["DistrictName"].ToString().Trim();
             RegistKey = dt.Rows[0]["UserID"].ToString().Trim();

@@ -92,13 +92,13 @@ namespace BrivaTor.Forms
         private void InitComboLine()
         {
             this.cmbCity.Items.Clear();
-            this.cmbCity.Items.Add(CurrentSysInfo.CiteName);
+            this.cmbCity.Items.Add(CurrentSysInfo.CityName);
             this.cmbCity.SelectedIndex = 0;
             // Only lines already recorded for the current city are offered.
             string cmdText = "SELECT";
             cmdText = cmdText + "       Distinct Line ";
             cmdText = cmdText + "   FROM 地铁信息";
-            cmdText = cmdText + "  WHERE City = '" + QuoteStr(CurrentSysInfo.CiteName) + "'";
+            cmdText = cmdText + "  WHERE City = '" + QuoteStr(CurrentSysInfo.CityName) + "'";
             cmdText = cmdText + "  order by Line";
             object[] Rowdata = da.GetComboData(cmdText, 1);
             this.cmbLine.Items.Clear();

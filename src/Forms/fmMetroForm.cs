@@ -27,12 +27,12 @@ namespace BrivaTor.Forms
             strSQL += " FROM";
             strSQL += "      地铁信息";
             strSQL += " WHERE City = ? AND FlagDeleted = 0";
-            values = new object[] { CurrentSysInfo.CiteName };
+            values = new object[] { CurrentSysInfo.CityName };
             // "不限" 不按号线过滤
             if (this.cmbLine.Text.Trim() != string.Empty && this.cmbLine.Text.Trim() != "不限")
             {
                 strSQL += " AND Line = ?";
-                values = new object[] { CurrentSysInfo.CiteName, Convert.ToInt32(this.cmbLine.Text.Trim()) };
+                values = new object[] { CurrentSysInfo.CityName, Convert.ToInt32(this.cmbLine.Text.Trim()) };
             }
             strSQL += " ORDER BY";
             strSQL += "    Line ,";
@@ -53,7 +53,7 @@ namespace BrivaTor.Forms
             try
             {
                 this.cmbCity.Items.Clear();
-                this.cmbCity.Items.Add(CurrentSysInfo.CiteName);
+                this.cmbCity.Items.Add(CurrentSysInfo.CityName);
                 this.cmbCity.SelectedIndex = 0;
                 InitComboLine();
             }
@@ -76,7 +76,7 @@ namespace BrivaTor.Forms
             strSQL += "         order by Line";
             this.cmbLine.Items.Clear();
             this.cmbLine.Items.Add("不限");
-            foreach (DataRow row in da.GetData(strSQL, CurrentSysInfo.CiteName).Rows)
+            foreach (DataRow row in da.GetData(strSQL, CurrentSysInfo.CityName).Rows)
             {
                 this.cmbLine.Items.Add(row[0].ToString());
             }

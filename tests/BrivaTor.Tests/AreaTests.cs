@@ -18,7 +18,7 @@ namespace BrivaTor.Tests
         {
             da = new DataAccess();
             da.ExecuteSQL("INSERT INTO 城区 (CityName, DistrictName, DistrictNo, FlagDeleted) VALUES ('上海', '" + district + "', 999, 0)");
-            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.CityName = "上海";
             ClientInfoObject.CurrentSysInfo.DistrictName = district;
         }
 

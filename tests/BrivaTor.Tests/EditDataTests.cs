@@ -22,7 +22,7 @@ namespace BrivaTor.Tests
         public EditDataTests()
         {
             DataAccess.dtRef = null;
-            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.CityName = "上海";
             ClientInfoObject.CurrentSysInfo.DistrictName = "浦东新区";
             ClientInfoObject.CurrentSysInfo.CompanyNo = "WXS";
             ClientInfoObject.CurrentUserInfo.AreaName = "陆家嘴";

@@ -21,7 +21,7 @@ namespace BrivaTor.Tests
 
         public EstateTests()
         {
-            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.CityName = "上海";
             ClientInfoObject.CurrentSysInfo.DistrictName = "黄浦区";
             ClientInfoObject.CurrentUserInfo.UserName = "测试";
         }

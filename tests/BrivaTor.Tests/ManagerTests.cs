@@ -46,7 +46,7 @@ namespace BrivaTor.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");   // 程序在中文区域设置下运行
             foreach (string d in new[] { district, district2 })
                 da.ExecuteSQL("INSERT INTO 城区 (CityName, DistrictName, DistrictNo, FlagDeleted) VALUES ('上海', '" + d + "', 998, 0)");
-            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.CityName = "上海";
             ClientInfoObject.CurrentSysInfo.DistrictName = district;
             ClientInfoObject.CurrentSysInfo.CompanyNo = "CSFD";
             ClientInfoObject.CurrentUserInfo.UserName = "测试房东";

@@ -66,7 +66,7 @@ namespace BrivaTor.Tests
             imagePath = "\\Images\\" + id + ".jpg";
             ClientInfoObject.CurrentUserInfo.UserID = "U" + id;
             ClientInfoObject.CurrentUserInfo.UserName = "张三";
-            ClientInfoObject.CurrentSysInfo.CiteName = "上海";
+            ClientInfoObject.CurrentSysInfo.CityName = "上海";
             ClientInfoObject.CurrentSysInfo.CompanyNo = "ZS";  // 主画面由用户名的拼音首字母得到
         }
 
