@@ -67,7 +67,7 @@ namespace BrivaTor.Forms
         private int EndIdx = -1;
 
 		/// <summary>
-		/// SQL文字列の引用符をエスケープ
+		/// SQL 字符串中的单引号加倍
 		/// </summary>
 		private static string QuoteSql(object value)
 		{
