@@ -373,8 +373,7 @@ namespace BrivaTor.Forms
 
                
 
-                dgvData.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))),
-            ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+                dgvData.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(192, 255, 192);
 
                 if (rdoAnyTime.Checked)
                 {

@@ -503,7 +503,7 @@ namespace BrivaTor.Forms
             // 1 and 2 are the WebBrowser command ids for forward and back. Each tab stores its
             // state so tab switches can restore the button states; only the selected tab's state
             // reaches the shared buttons.
-            bool isCurrent = (object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser);
+            bool isCurrent = CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser);
             if (e.command == 1)
             {
                 data.NextEnabled = e.enable;
@@ -568,7 +568,7 @@ namespace BrivaTor.Forms
             if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.Status = e.text;
-            if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
+            if (CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
             {
                 addressState.Text = e.text;
             }
@@ -580,7 +580,7 @@ namespace BrivaTor.Forms
             if (tabPage == null) return;                 //已关闭的标签页的浏览器
             BrowserData data = tabPage.Tag as BrowserData;
             data.Title = e.text;
-            if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
+            if (CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
             {
                 this.Text = e.text + " - " + APP_TITLE;
             }
@@ -607,7 +607,7 @@ namespace BrivaTor.Forms
                 data.Title = head;
                 tabPage.Text = CutString(data.Title, 20);
             }
-            if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
+            if (CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
             {
                 cmbAddress.Text = CurrentBrowser.LocationURL;
                 progressState.Visible = false;
@@ -719,7 +719,7 @@ namespace BrivaTor.Forms
             BrowserData data = tabPage.Tag as BrowserData;
             data.ProgressMax = e.progressMax;
             data.ProgressValue = e.progress;
-            if ((object)CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
+            if (CurrentBrowser == (sender as AxSHDocVw.AxWebBrowser))
             {
                 ShowProgress(e.progressMax, e.progress);
             }
